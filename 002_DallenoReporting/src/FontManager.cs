@@ -1,0 +1,56 @@
+using iTextSharp.text;
+
+namespace Dalleno.Reporting
+{
+    public class FontManager
+    {
+        private static readonly string FONT_NAME = "Arial";
+
+        /// <summary>
+        /// Fields are public, static and not readonly, so any caller can replace a font here and
+        /// every report built afterwards in the process uses the replacement.
+        /// </summary>
+        public static Font BIG_TITLE = FontFactory.GetFont(FONT_NAME, 18f,
+            Font.BOLD, Color.BLACK);
+
+        public static Font SMALL_TITLE = FontFactory.GetFont(FONT_NAME, 12f,
+            Font.BOLD, Color.BLACK);
+
+        public static Font XSMALL_TITLE = FontFactory.GetFont(FONT_NAME, 10f,
+            Font.BOLD, Color.BLACK);
+
+        public static Font BOLD_TEXT = FontFactory.GetFont(FONT_NAME, 8f,
+            Font.BOLD, Color.BLACK);
+
+        public static Font TEXT = FontFactory.GetFont(FONT_NAME, 8f,
+            Font.NORMAL, Color.BLACK);
+
+        public static Font SMALL_TEXT = FontFactory.GetFont(FONT_NAME, 6f,
+            Font.ITALIC, Color.BLACK);
+
+        public static Font WARNING = FontFactory.GetFont(FONT_NAME, 8f,
+            Font.BOLD, Color.RED);
+
+        public static Font MARKER = FontFactory.GetFont(FONT_NAME, 8f,
+            Font.UNDERLINE, Color.YELLOW);
+
+        public static Font APPROVED = FontFactory.GetFont(FONT_NAME, 8f,
+            Font.BOLD, Color.GREEN);
+
+        /// <summary>
+        /// Only TITLE, SUB and SUBSUB map to their own sizes (18, 12, 10 point bold); any other
+        /// value falls through to the 18 point title font.
+        /// </summary>
+        public iTextSharp.text.Font GetFont(FontSize fontSize)
+        {
+            if(fontSize == FontSize.TITLE)
+                return BIG_TITLE;
+            else if (fontSize == FontSize.SUB)
+                return SMALL_TITLE;
+            else if (fontSize == FontSize.SUBSUB)
+                return XSMALL_TITLE;
+
+            return BIG_TITLE;
+        }
+    }
+}
