@@ -5,6 +5,8 @@ using Dalleno.Reporting.Headers;
 using Dalleno.Reporting.Reporting.ReportItems;
 using Dalleno.Reporting.ReportItems;
 using OxyPlot;
+using Element = iTextSharp.text.Element;
+using PageSize = iTextSharp.text.PageSize;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -557,59 +559,59 @@ namespace Dalleno.Reporting
             PdfPCell testerName = new PdfPCell(new Phrase(lang.TestedBy, FontManager.TEXT));
             testerName.Border = PdfPCell.TOP_BORDER
               | PdfPCell.LEFT_BORDER;
-            testerName.BackgroundColor = new Color(255, 255, 224);
+            testerName.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(testerName);
 
             PdfPCell approverName = new PdfPCell(new Phrase(lang.ApprovedBy, FontManager.TEXT));
             approverName.Border = PdfPCell.TOP_BORDER
               | PdfPCell.RIGHT_BORDER
               | PdfPCell.LEFT_BORDER;
-            approverName.BackgroundColor = new Color(255, 255, 224);
+            approverName.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(approverName);
 
             PdfPCell newTesterName = new PdfPCell(new Phrase(tester == null ? string.Empty : tester));
             newTesterName.Border = PdfPCell.BOTTOM_BORDER | PdfPCell.LEFT_BORDER | PdfPCell.RIGHT_BORDER;
             newTesterName.FixedHeight = 40;
-            newTesterName.BackgroundColor = new Color(255, 255, 224);
+            newTesterName.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(newTesterName);
 
             PdfPCell newApproverName = new PdfPCell(new Phrase(approver));
             newApproverName.Border = PdfPCell.BOTTOM_BORDER | PdfPCell.LEFT_BORDER | PdfPCell.RIGHT_BORDER;
             newApproverName.FixedHeight = 40;
-            newApproverName.BackgroundColor = new Color(255, 255, 224);
+            newApproverName.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(newApproverName);
 
             PdfPCell testerSignature = new PdfPCell(new Phrase(lang.Signature, FontManager.TEXT));
             testerSignature.Border = PdfPCell.TOP_BORDER | PdfPCell.LEFT_BORDER;
-            testerSignature.BackgroundColor = new Color(255, 255, 224);
+            testerSignature.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(testerSignature);
 
             PdfPCell approverSignature = new PdfPCell(new Phrase(lang.Signature, FontManager.TEXT));
             approverSignature.Border = PdfPCell.RIGHT_BORDER | PdfPCell.LEFT_BORDER;
-            approverSignature.BackgroundColor = new Color(255, 255, 224);
+            approverSignature.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(approverSignature);
 
             PdfPCell newSignature = new PdfPCell(new Phrase(string.Empty));
             newSignature.Border = PdfPCell.BOTTOM_BORDER | PdfPCell.LEFT_BORDER | PdfPCell.RIGHT_BORDER;
             newSignature.FixedHeight = 40;
-            newSignature.BackgroundColor = new Color(255, 255, 224);
+            newSignature.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(newSignature);
 
             PdfPCell approverSignatureImage = new PdfPCell(new Phrase(string.Empty));
             approverSignatureImage.Border = PdfPCell.BOTTOM_BORDER | PdfPCell.RIGHT_BORDER | PdfPCell.LEFT_BORDER;
             approverSignatureImage.FixedHeight = 40;
-            approverSignatureImage.BackgroundColor = new Color(255, 255, 224);
+            approverSignatureImage.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(approverSignatureImage);
 
             PdfPCell testdate = new PdfPCell(new Phrase(lang.TestDate, FontManager.TEXT));
-            testdate.BackgroundColor = new Color(255, 255, 224);
+            testdate.BackgroundColor = new BaseColor(255, 255, 224);
             testdate.Border = PdfPCell.TOP_BORDER
               | PdfPCell.LEFT_BORDER
               | PdfPCell.RIGHT_BORDER;
             boa.AddCell(testdate);
 
             PdfPCell approveDate = new PdfPCell(new Phrase(lang.DateOfApproval, FontManager.TEXT));
-            approveDate.BackgroundColor = new Color(255, 255, 224);
+            approveDate.BackgroundColor = new BaseColor(255, 255, 224);
             approveDate.Border = PdfPCell.TOP_BORDER
               | PdfPCell.LEFT_BORDER
               | PdfPCell.RIGHT_BORDER;
@@ -626,13 +628,13 @@ namespace Dalleno.Reporting
             PdfPCell confirmedDate = new PdfPCell(new Phrase((testDate.CompareTo(DateTime.MinValue) == 0) ? string.Empty : testDate.ToString(this.dtFormat.ShortDatePattern)));
             confirmedDate.Border = PdfPCell.LEFT_BORDER | PdfPCell.RIGHT_BORDER | PdfPCell.BOTTOM_BORDER;
             confirmedDate.FixedHeight = 20;
-            confirmedDate.BackgroundColor = new Color(255, 255, 224);
+            confirmedDate.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(confirmedDate);
 
             PdfPCell newAapproveDate = new PdfPCell(new Phrase(string.IsNullOrEmpty(this.approver) ? string.Empty : string.Empty));
             newAapproveDate.Border = PdfPCell.BOTTOM_BORDER | PdfPCell.RIGHT_BORDER | PdfPCell.LEFT_BORDER;
             newAapproveDate.FixedHeight = 20;
-            newAapproveDate.BackgroundColor = new Color(255, 255, 224);
+            newAapproveDate.BackgroundColor = new BaseColor(255, 255, 224);
             boa.AddCell(newAapproveDate);
 
             document.Add(boa);

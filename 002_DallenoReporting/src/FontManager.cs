@@ -11,31 +11,31 @@ namespace Dalleno.Reporting
         /// every report built afterwards in the process uses the replacement.
         /// </summary>
         public static Font BIG_TITLE = FontFactory.GetFont(FONT_NAME, 18f,
-            Font.BOLD, Color.BLACK);
+            Font.BOLD, BaseColor.Black);
 
         public static Font SMALL_TITLE = FontFactory.GetFont(FONT_NAME, 12f,
-            Font.BOLD, Color.BLACK);
+            Font.BOLD, BaseColor.Black);
 
         public static Font XSMALL_TITLE = FontFactory.GetFont(FONT_NAME, 10f,
-            Font.BOLD, Color.BLACK);
+            Font.BOLD, BaseColor.Black);
 
         public static Font BOLD_TEXT = FontFactory.GetFont(FONT_NAME, 8f,
-            Font.BOLD, Color.BLACK);
+            Font.BOLD, BaseColor.Black);
 
         public static Font TEXT = FontFactory.GetFont(FONT_NAME, 8f,
-            Font.NORMAL, Color.BLACK);
+            Font.NORMAL, BaseColor.Black);
 
         public static Font SMALL_TEXT = FontFactory.GetFont(FONT_NAME, 6f,
-            Font.ITALIC, Color.BLACK);
+            Font.ITALIC, BaseColor.Black);
 
         public static Font WARNING = FontFactory.GetFont(FONT_NAME, 8f,
-            Font.BOLD, Color.RED);
+            Font.BOLD, BaseColor.Red);
 
         public static Font MARKER = FontFactory.GetFont(FONT_NAME, 8f,
-            Font.UNDERLINE, Color.YELLOW);
+            Font.UNDERLINE, BaseColor.Yellow);
 
         public static Font APPROVED = FontFactory.GetFont(FONT_NAME, 8f,
-            Font.BOLD, Color.GREEN);
+            Font.BOLD, BaseColor.Green);
 
         /// <summary>
         /// Only TITLE, SUB and SUBSUB map to their own sizes (18, 12, 10 point bold); any other

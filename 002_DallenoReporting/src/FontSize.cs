@@ -21,6 +21,12 @@ namespace Dalleno.Reporting
         /// <summary>
         /// The tertiary font size for the Dalleno.Reporting library.
         /// </summary>
-        SUBSUB = 2 
+        SUBSUB = 2,
+
+        /// <summary>
+        /// A size below the tertiary one; FontManager.GetFont has no font of its own for it and
+        /// returns the title font.
+        /// </summary>
+        Smaller = 3
     }
 }

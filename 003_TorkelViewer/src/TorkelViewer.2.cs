@@ -12,14 +12,11 @@ using Dalleno.Reporting;
 using TorkelViewer.Plotting;
 using TorkelViewer.Document;
 using System.Linq;
-using TorkelViewer.FileGenerator;
 using FtpTest;
 using TorkelViewer.Localization;
-using ExportLibreOffice;
 using Dalleno.Licensing;
 using MetroFramework.Forms;
 using System.Text;
-using MetroFramework.Components;
 using MetroFramework;
 using System.Drawing.Drawing2D;
 using System.Collections.Concurrent;
@@ -30,13 +27,11 @@ using System.Drawing.Printing;
 using System.Runtime.Serialization.Formatters.Binary;
 using MoreLinq;
 using TorkelCalc;
-using TorkelCalc.torkel;
 
 namespace TorkelViewer
 {
     public partial class TorkelViewer : MetroForm
     {
-        private LanguageManager.LanguageManager languageManager = new LanguageManager.LanguageManager("TorkelViewer.Localization.Language");
         
         // Logic for Licensing
         private ProductKeyManager productKeyManager = new ProductKeyManager(@"SOFTWARE\Dalleno\Torkel Viewer");
@@ -197,7 +192,7 @@ namespace TorkelViewer
                     {
                         var content = sr.ReadToEnd();
                         var xmlDocument = new TorkelXMLDocument(content);
-                        var xmlValidationResult = xmlDocument.Validate(TorkelViewer.Properties.Resources.Schema);
+                        var xmlValidationResult = xmlDocument.Validate(global::TorkelViewer.Properties.Resources.Schema);
                         // Validate returns null when the document passes the schema. Any other
                         // value is the failure text and is shown to the user.
                         if (xmlValidationResult != null)

@@ -23,7 +23,6 @@ namespace TorkelViewer
     using OxyPlot.Series;
     using OxyPlot.WindowsForms;
     using TorkelCalc;
-    using global::TorkelViewer.Disk;
     using global::TorkelViewer.Localization;
     using global::TorkelViewer.Plotting;
     using global::TorkelViewer.Report;

@@ -9,8 +9,6 @@ using System.Windows;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Imaging;
 using MetroFramework.Forms;
-using MetroFramework.Components;
-using MetroFramework.Drawing;
 using MetroFramework.Controls;
 using System.Reflection.Emit;
 using System.Security.Principal;

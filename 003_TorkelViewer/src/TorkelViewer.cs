@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using OxyPlot.WindowsForms;
-using TorkelViewer.Disk;
 using TorkelViewer.Document;
 using TorkelViewer.Localization;
 using TorkelCalc;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using OxyPlot;
 using OxyPlot.Series;
 using OxyPlot.Axes;
+using Element = iTextSharp.text.Element;
 
 namespace Dalleno.Reporting.ReportItems
 {

@@ -54,6 +54,7 @@ namespace TorkelViewer.Document
         private List<TorkelSample> voltageTimeSeries;
         private DateTime startTime;
         private string batteryType;
+        private List<Bite5Measure> bite5IRVoltages = new List<Bite5Measure>();
 
         /// <summary>
         /// The parse steps share one queue and each starts where the previous one stopped, so their
@@ -524,6 +525,11 @@ namespace TorkelViewer.Document
         public List<TorkelMeasure> OpenCellVoltages
         {
             get { return openCellVoltages; }
+        }
+
+        public List<Bite5Measure> Bite5IRVoltages
+        {
+            get { return bite5IRVoltages; }
         }
 
         public string OpenTotalVoltage { get { return string.Empty; } }

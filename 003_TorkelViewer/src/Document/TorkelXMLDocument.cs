@@ -16,6 +16,7 @@ namespace TorkelViewer.Document
       #region Members
 
       private XDocument document;
+      private List<Bite5Measure> bite5IRVoltages = new List<Bite5Measure>();
 
       #endregion
 
@@ -471,6 +472,11 @@ namespace TorkelViewer.Document
             var element = Settings.Elements( "Compensated_Duration" ).FirstOrDefault();
             return ( element != null && IsTimeSpan( element.Value ) ) ? XmlConvert.ToTimeSpan( element.Value ) : TimeSpan.FromSeconds(0);
          }
+      }
+
+      public List<Bite5Measure> Bite5IRVoltages
+      {
+         get { return bite5IRVoltages; }
       }
 
       public List<TorkelEvent> Events

@@ -402,9 +402,13 @@ namespace TorkelViewer.Localization
         /// </summary>
         ftp_msg_tests_in_import_que,
         /// <summary>
-        /// This is the last member, so its underlying value is the highest in the enum. New members
-        /// placed after it keep every existing number unchanged.
+        /// This was the last member of the first release. New members are placed after it, so
+        /// every existing number stays unchanged.
         /// </summary>
-        ftp_msg_waiting_to_close
+        ftp_msg_waiting_to_close,
+        bite5_import,
+        select_what_to_import,
+        pdf_save_complete,
+        pdf_save_error
     }
 }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using Torkel.Colors;
 using TorkelViewer.Document;
 using TorkelViewer.Localization;
 using TorkelViewer.Utilities.Colors;

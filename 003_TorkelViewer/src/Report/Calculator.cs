@@ -18,7 +18,7 @@ namespace TorkelViewer.Report
         public static string GetAccurateValueFromPercentage(List<TorkelSample> samples, TimeSpan nominalDuration, int percentage)
         {
             var timeOfInterest = (int)(nominalDuration.TotalMilliseconds / 100) * percentage;
-            var valueOfInterest = samples.MinBy(sample => Math.Abs(timeOfInterest - sample.Time));
+            var valueOfInterest = samples.MinBy(sample => Math.Abs(timeOfInterest - sample.Time)).First();
             // Returns an empty string when the nearest sample lies beyond the nominal duration.
             return nominalDuration.TotalMilliseconds < valueOfInterest.Time ? string.Empty : Convert.ToString(valueOfInterest.Value, CultureInfo.CurrentCulture);
         }

@@ -13,6 +13,7 @@ using TorkelViewer.Localization;
 using TorkelViewer.Plotting;
 using TorkelViewer.Document;
 using MoreLinq;
+using ImageFormat = System.Drawing.Imaging.ImageFormat;
 
 namespace TorkelViewer.Report
 {
@@ -231,7 +232,7 @@ namespace TorkelViewer.Report
         var rows = new List<string[]>();
 
         int cellIndex = 1;
-        IEnumerable<TorkelSample> series = doc.CellVoltageSeries(cellIndex);
+        List<TorkelSample> series = doc.CellVoltageSeries(cellIndex);
         var lastCellSamples = new List<TorkelSample>();
 
         // Use duration from nominal capacity, 
@@ -1327,7 +1328,7 @@ namespace TorkelViewer.Report
           var rows = new List<string[]>();
 
           int cellIndex = 1;
-          IEnumerable<TorkelSample> series = charDoc.CellVoltageSeries(cellIndex);
+          List<TorkelSample> series = charDoc.CellVoltageSeries(cellIndex);
           var lastCellSamples = new List<TorkelSample>();
 
           // Use duration plus time in pause.

@@ -43,7 +43,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             {
                 Padding = 3f,
                 Colspan = 6,
-                BackgroundColor = iTextSharp.text.Color.WHITE,
+                BackgroundColor = iTextSharp.text.BaseColor.White,
                 HorizontalAlignment = PdfPCell.ALIGN_LEFT
             });
 

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace TorkelViewer
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point of the program.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // The report reads its company logo from the user's Torkel Viewer folder; the
+            // blank one shipped beside the program is put there when none is present.
+            string dataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer");
+            string logo = Path.Combine(dataDir, "Dalleno.jpg");
+            if (!File.Exists(logo))
+            {
+                Directory.CreateDirectory(dataDir);
+                File.Copy(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Dalleno.jpg"), logo);
+            }
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new TorkelViewer());
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace TorkelViewer.Report
+{
+    class Splash : Form
+    {
+    }
+}

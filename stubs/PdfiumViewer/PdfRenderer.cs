@@ -1,0 +1,21 @@
+// Stand-in for the PdfiumViewer library, written for this project, because no package
+// registry reached here serves PdfiumViewer (nor the native pdfium it wraps).
+// The page renderer control, with the properties the program's designer code sets.
+using System.Windows.Forms;
+
+namespace PdfiumViewer
+{
+    /// <summary>
+    /// Page area of a PDF view. The program only places it on the preview tab and sets the
+    /// properties below; no document is loaded into it, so it paints its background only.
+    /// </summary>
+    public class PdfRenderer : Control
+    {
+        /// <summary>Index of the shown page.</summary>
+        public int Page { get; set; }
+
+        public PdfRotation Rotation { get; set; }
+
+        public PdfViewerZoomMode ZoomMode { get; set; }
+    }
+}
