@@ -50,7 +50,7 @@ namespace TorkelViewer
             {
                 // A folder without a readable REF.DAT is still listed, by its path, so indices
                 // stay aligned with listDir.
-                BinnObject refObj = this.getBite5RefObject(dir + "\\REF.DAT");
+                BinnObject refObj = this.getBite5RefObject(Path.Combine(dir, "REF.DAT"));
                 if(refObj != null)
                 {
                     string mtype = refObj.GetString("type");
