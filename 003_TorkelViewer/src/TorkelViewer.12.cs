@@ -1,26 +1,33 @@
 using System.Windows.Forms;
 using MetroFramework.Forms;
+using TorkelViewer.Report;
 
 namespace TorkelViewer
 {
     public partial class TorkelViewer : MetroForm
     {
         private PdfViewerForm pdfViewerForm = new PdfViewerForm();
+
+        // The report preview lives on the preview tab: the viewer replaces the tab's spinner and
+        // blank page renderer. reportPanel is the renderer rather than the tab, because making a
+        // tab page visible while another tab is selected would show it over that tab.
         private ReportViewForm reportViewer;
-        private Control reportPanel = new Panel();
-        private Control reportViewerPanel = new Panel();
-        private string TemporaryFile = "preview.pdf";
-    }
+        private string temporaryFile;
 
-    class PdfViewerForm : Form
-    {
-        public string DocPath { get; set; }
-        public PdfiumViewer.PdfViewer PdfViewer { get; } = new PdfiumViewer.PdfViewer();
-    }
+        private Control reportPanel
+        {
+            get { return pdfRenderer; }
+        }
 
-    class ReportViewForm : UserControl
-    {
-        public string DocumentPath { get; set; }
-        public void RefreshDocument() { }
+        private Control reportViewerPanel
+        {
+            get { return previewTab; }
+        }
+
+        /// <summary>The preview PDF: one file name from the form's file dump, made on first use.</summary>
+        private string TemporaryFile
+        {
+            get { return temporaryFile ?? (temporaryFile = fileDump.GetFileName("pdf")); }
+        }
     }
 }

@@ -49,6 +49,7 @@ namespace TorkelViewer.Tests
                 Application.DoEvents();
                 helper.Get<MetroTabControl>("CalcTabControl").SelectedTab = helper.Get<MetroTabPage>("AdvancedTab");
                 Application.DoEvents();
+                Assert.Equal("48", helper.Get<MetroTextBox>("AdvancedUstart").Text);
 
                 helper.Call("CalcLoadArea_Click", null, EventArgs.Empty);
 

@@ -1,0 +1,226 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using iTextSharp.text.pdf;
+using Xunit;
+
+namespace TorkelViewer.Tests
+{
+    /// <summary>
+    /// Reports written as the form writes them: a test opened through the open dialog's FileOk,
+    /// a charge data set loaded as Load charge data does, then the form's CreatePdf.
+    /// </summary>
+    public class ReportTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "ReportTests-" + Guid.NewGuid().ToString("N"));
+
+        public ReportTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void DischargeReportHasTitleBatteryInformationAndCellDiagrams()
+        {
+            using (var helper = Open("discharge", "Constant I"))
+            {
+                foreach (var box in new[] { "showBvmSummaryCheckBox", "showBvmCellVoltagesCheckBox", "showBvmVoltageBarsCheckBox", "renderCommentsCheckBox" })
+                    helper.Get<CheckBox>(box).Checked = true;
+                var text = PdfText(CreatePdf(helper));
+                Assert.Contains("(Battery test report)", text);
+                Assert.Contains("(Battery information)", text);
+                Assert.Contains("(Acme Batteries)", text);
+                Assert.Contains("(BAT-4711)", text);
+            }
+        }
+
+        [Fact]
+        public void ChargeTestReportHasChargeTitleAndBatteryInformation()
+        {
+            using (var helper = Open("charge", "V_LOGG"))
+            {
+                var text = PdfText(CreatePdf(helper));
+                Assert.Contains("(Charge test report)", text);
+                Assert.DoesNotContain("(Battery test report)", text);
+                Assert.Contains("(Acme Batteries)", text);
+            }
+        }
+
+        [Fact]
+        public void ReportHeaderBoxPutsDallenoImageAndLogoOnFirstPage()
+        {
+            // As Program does: the company header reads Dalleno.jpg from the user's folder.
+            string dataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer");
+            string dalleno = Path.Combine(dataDir, "Dalleno.jpg");
+            if (!File.Exists(dalleno))
+            {
+                Directory.CreateDirectory(dataDir);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dalleno.jpg"), dalleno);
+            }
+
+            using (var helper = Open("discharge", "Constant I"))
+            {
+                helper.Get<CheckBox>("showReportHeaderCheckBox").Checked = true;
+                var path = CreatePdf(helper);
+                Assert.Contains("(Battery test report)", PdfText(path));
+
+                var reader = new PdfReader(path);
+                var images = reader.GetPageN(1).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject);
+                var jpegs = images.Keys.Select(key => (PrStream)PdfReader.GetPdfObject(images.Get(key)))
+                    .Where(stream => PdfName.Dctdecode.Equals(stream.Get(PdfName.Filter)))
+                    .Select(stream => PdfReader.GetStreamBytesRaw(stream)).ToList();
+                reader.Close();
+                Assert.Equal(2, jpegs.Count);
+                Assert.Contains(jpegs, bytes => bytes.SequenceEqual(File.ReadAllBytes(dalleno)));
+            }
+        }
+
+        [Fact]
+        public void DischargeReportIncludesLoadedChargeData()
+        {
+            using (var helper = Open("discharge", "Constant I"))
+            {
+                WriteTest("charge", "V_LOGG");
+                helper.Set("chargeDocLoad", true);
+                helper.Get<FileDialog>("openFileDialog").FileName = Path.Combine(dir, "charge.txt");
+                helper.Call("openFileDialog_FileOk", null, null);
+                helper.Get<CheckBox>("includeChargeReport").Checked = true;
+
+                var text = PdfText(CreatePdf(helper));
+                Assert.Contains("(Battery test report)", text);
+                Assert.Contains("(Charge test report)", text);
+            }
+        }
+
+        [Fact]
+        public void ExportToPdfViewerShowsTheViewerAgainAfterItWasClosed()
+        {
+            OnFormThread(() =>
+            {
+                using (var helper = Open("discharge", "Constant I"))
+                {
+                    var viewer = helper.Get<PdfViewerForm>("pdfViewerForm");
+                    for (var i = 0; i < 2; i++)
+                    {
+                        var shown = viewer.PdfViewer.Document;
+                        helper.Call("exportToPdfViewer_Click", null, EventArgs.Empty);
+                        Pump(() => viewer.PdfViewer.Document != shown);
+                        Assert.True(viewer.Visible && !viewer.IsDisposed);
+                        viewer.Close();
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void ReportTabPutsThePreviewOnThePreviewTab()
+        {
+            OnFormThread(() =>
+            {
+                // An export without a test leaves an empty document and no plot, so coming back
+                // to the report tab writes the preview.
+                using (var helper = new FormHelper())
+                {
+                    helper.Call("exportToPdfViewer_Click", null, EventArgs.Empty);
+                    Pump(() => helper.Get<PdfViewerForm>("pdfViewerForm").Visible);
+                    var tabs = helper.Get<TabControl>("tabs");
+                    tabs.SelectedTab = helper.Get<TabPage>("plotTab");
+                    tabs.SelectedTab = helper.Get<TabPage>("reportTab");
+                    Pump(() => helper.Get<Report.ReportViewForm>("reportViewer") != null);
+
+                    var preview = helper.Get<Report.ReportViewForm>("reportViewer");
+                    Assert.Same(helper.Get<TabPage>("previewTab"), preview.Parent);
+                    Assert.Contains("(Battery test report)", PdfText(preview.DocumentPath));
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs the form's async handlers as the program does: they come back to the form's thread
+        /// after the report is written. Export to PDF viewer writes .\tmp.pdf in the working
+        /// directory, here the test's folder.
+        /// </summary>
+        private void OnFormThread(Action body)
+        {
+            var workingDirectory = Environment.CurrentDirectory;
+            var context = SynchronizationContext.Current;
+            Environment.CurrentDirectory = dir;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                body();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+                Environment.CurrentDirectory = workingDirectory;
+            }
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            var end = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < end)
+                Application.DoEvents();
+            Application.DoEvents();
+            Assert.True(done());
+        }
+
+        /// <summary>The form with a test opened, and the manufacturer typed in as a user would.</summary>
+        private FormHelper Open(string name, string method)
+        {
+            WriteTest(name, method);
+            var helper = new FormHelper();
+            helper.Get<FileDialog>("openFileDialog").FileName = Path.Combine(dir, name + ".txt");
+            helper.Call("openFileDialog_FileOk", null, null);
+            helper.Get<TextBox>("batteryManufacturerTextBox").Text = "Acme Batteries";
+            return helper;
+        }
+
+        private string CreatePdf(FormHelper helper)
+        {
+            var path = Path.Combine(dir, "report.pdf");
+            helper.Call("CreatePdf", path);
+            return path;
+        }
+
+        /// <summary>An exported test (.txt) with its cell log (.txt.BVM): 4 cells, one hour.</summary>
+        private void WriteTest(string name, string method)
+        {
+            File.WriteAllText(Path.Combine(dir, name + ".txt"), string.Join("\n",
+                "Torkel", "[Test]\t[1]", method + "\t10",
+                "Time\tVoltage\tCapacity", "Stop\t01:00\t1.80\t10", "Warning\t00:50\t1.85\t9",
+                "Time\tVoltage\tCurrent\tCapacity",
+                "0:00:00\t2.10\t10\t0", "0:30:00\t2.00\t10\t5", "1:00:00\t1.88\t10\t10", "ENDREADINGS",
+                "Item1\tCustomer AB", "Item4\tBAT-4711", "Item7\tTess Tester",
+                "Start_Date\t2024-01-15", "Start_Time\t08:00:00", "End_Date\t2024-01-15", "End_Time\t09:10:00",
+                "Duration\t01:00:00", "Nominal_Time\t01:00:00", "END_VOLTAGE\t1.88", "END_CAPACITY\t10",
+                "TEMPERATURE\t20 C", "NOM_METHOD_VAL\t10 Ah"));
+            File.WriteAllText(Path.Combine(dir, name + ".txt.BVM"), string.Join("\n",
+                "F\t0\t0\t4\t2150\t2160\t2155\t2148",
+                "O\t0\t900\t4\t2100\t2110\t2105\t2098",
+                "M\t1800000\t1800900\t4\t2000\t2010\t2005\t1998",
+                "M\t3600000\t3600900\t4\t1880\t1890\t1885\t1878",
+                "E\t3600000\t3600900\t4\t1870\t1880\t1875\t1868"));
+        }
+
+        /// <summary>The decoded content of every page (this iTextSharp has no text parser).</summary>
+        private static string PdfText(string path)
+        {
+            var reader = new PdfReader(path);
+            var text = new StringBuilder();
+            for (var page = 1; page <= reader.NumberOfPages; page++)
+                text.Append(Encoding.GetEncoding("iso-8859-1").GetString(reader.GetPageContent(page)));
+            reader.Close();
+            return text.ToString();
+        }
+    }
+}
