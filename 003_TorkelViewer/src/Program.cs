@@ -13,8 +13,19 @@ namespace TorkelViewer
         [STAThread]
         static void Main()
         {
-            // The report reads its company logo from the user's Torkel Viewer folder; the
-            // blank one shipped beside the program is put there when none is present.
+            InstallLogo();
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new TorkelViewer());
+        }
+
+        /// <summary>
+        /// The report reads its company logo from the user's Torkel Viewer folder; the blank one
+        /// shipped beside the program is put there when none is present.
+        /// </summary>
+        internal static void InstallLogo()
+        {
             string dataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer");
             string logo = Path.Combine(dataDir, "Dalleno.jpg");
             if (!File.Exists(logo))
@@ -22,10 +33,6 @@ namespace TorkelViewer
                 Directory.CreateDirectory(dataDir);
                 File.Copy(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Dalleno.jpg"), logo);
             }
-
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new TorkelViewer());
         }
     }
 }

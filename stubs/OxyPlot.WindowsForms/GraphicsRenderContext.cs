@@ -31,6 +31,8 @@ namespace OxyPlot.WindowsForms
 
         private static Color ToColor(OxyColor c) { return Color.FromArgb(c.A, c.R, c.G, c.B); }
 
+        private static RectangleF ToRect(OxyRect r) { return new RectangleF((float)r.Left, (float)r.Top, (float)r.Width, (float)r.Height); }
+
         private static PointF[] ToPoints(IList<ScreenPoint> points)
         {
             return points.Select(p => new PointF((float)p.X, (float)p.Y)).ToArray();
@@ -69,7 +71,7 @@ namespace OxyPlot.WindowsForms
         public override void DrawEllipse(OxyRect rect, OxyColor fill, OxyColor stroke, double thickness)
         {
             Smooth(false);
-            var r = new RectangleF((float)rect.Left, (float)rect.Top, (float)rect.Width, (float)rect.Height);
+            var r = ToRect(rect);
             if (fill.IsVisible()) using (var b = new SolidBrush(ToColor(fill))) g.FillEllipse(b, r);
             if (Visible(stroke, thickness)) using (var pen = CreatePen(stroke, thickness)) g.DrawEllipse(pen, r);
         }
@@ -77,7 +79,7 @@ namespace OxyPlot.WindowsForms
         public override void DrawRectangle(OxyRect rect, OxyColor fill, OxyColor stroke, double thickness)
         {
             Smooth(true);
-            var r = new RectangleF((float)rect.Left, (float)rect.Top, (float)rect.Width, (float)rect.Height);
+            var r = ToRect(rect);
             if (fill.IsVisible()) using (var b = new SolidBrush(ToColor(fill))) g.FillRectangle(b, r);
             if (Visible(stroke, thickness)) using (var pen = CreatePen(stroke, thickness)) g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
         }
@@ -124,7 +126,7 @@ namespace OxyPlot.WindowsForms
 
         public override bool SetClip(OxyRect rect)
         {
-            g.SetClip(new RectangleF((float)rect.Left, (float)rect.Top, (float)rect.Width, (float)rect.Height));
+            g.SetClip(ToRect(rect));
             return true;
         }
 

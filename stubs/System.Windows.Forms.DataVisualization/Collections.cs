@@ -34,29 +34,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         protected override void InsertItem(int index, T item)
         {
-            if (item == null)
-                throw new ArgumentNullException(nameof(item));
             base.InsertItem(index, item);
-            Chart.Invalidate();
-        }
-
-        protected override void SetItem(int index, T item)
-        {
-            if (item == null)
-                throw new ArgumentNullException(nameof(item));
-            base.SetItem(index, item);
-            Chart.Invalidate();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Chart.Invalidate();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
             Chart.Invalidate();
         }
     }
@@ -86,26 +64,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             base.InsertItem(index, item);
             item.Chart = Chart;
-        }
-
-        protected override void SetItem(int index, Series item)
-        {
-            this[index].Chart = null;
-            base.SetItem(index, item);
-            item.Chart = Chart;
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Chart = null;
-            base.RemoveItem(index);
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (var item in this)
-                item.Chart = null;
-            base.ClearItems();
         }
     }
 }

@@ -48,18 +48,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Changed();
         }
 
-        protected override void SetItem(int index, DataPoint item)
-        {
-            base.SetItem(index, item);
-            Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed();
-        }
-
         protected override void ClearItems()
         {
             base.ClearItems();

@@ -42,7 +42,7 @@ namespace TorkelViewer.Tests
         /// The file is parsed once outside the form first, so a fault fails the test instead of
         /// waiting on the form's error message box.
         /// </summary>
-        private static void Open(FormHelper helper, string path)
+        internal static void Open(FormHelper helper, string path)
         {
             if (path.EndsWith(".txt"))
                 new TorkelTXTDocument(File.ReadAllText(path), File.ReadAllText(path + ".BVM")).ToString();

@@ -38,7 +38,7 @@ namespace TorkelViewer.Tests
                 Assert.Contains("(Battery test report)", text);
                 Assert.Contains("(Battery information)", text);
                 Assert.Contains("(Acme Batteries)", text);
-                Assert.Contains("(BAT-4711)", text);
+                Assert.Contains("(B-17)", text);
             }
         }
 
@@ -58,13 +58,8 @@ namespace TorkelViewer.Tests
         public void ReportHeaderBoxPutsDallenoImageAndLogoOnFirstPage()
         {
             // As Program does: the company header reads Dalleno.jpg from the user's folder.
-            string dataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer");
-            string dalleno = Path.Combine(dataDir, "Dalleno.jpg");
-            if (!File.Exists(dalleno))
-            {
-                Directory.CreateDirectory(dataDir);
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dalleno.jpg"), dalleno);
-            }
+            Program.InstallLogo();
+            string dalleno = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer", "Dalleno.jpg");
 
             using (var helper = Open("discharge", "Constant I"))
             {
@@ -90,8 +85,7 @@ namespace TorkelViewer.Tests
             {
                 WriteTest("charge", "V_LOGG");
                 helper.Set("chargeDocLoad", true);
-                helper.Get<FileDialog>("openFileDialog").FileName = Path.Combine(dir, "charge.txt");
-                helper.Call("openFileDialog_FileOk", null, null);
+                DocumentTests.Open(helper, Path.Combine(dir, "charge.txt"));
                 helper.Get<CheckBox>("includeChargeReport").Checked = true;
 
                 var text = PdfText(CreatePdf(helper));
@@ -179,8 +173,7 @@ namespace TorkelViewer.Tests
         {
             WriteTest(name, method);
             var helper = new FormHelper();
-            helper.Get<FileDialog>("openFileDialog").FileName = Path.Combine(dir, name + ".txt");
-            helper.Call("openFileDialog_FileOk", null, null);
+            DocumentTests.Open(helper, Path.Combine(dir, name + ".txt"));
             helper.Get<TextBox>("batteryManufacturerTextBox").Text = "Acme Batteries";
             return helper;
         }
@@ -192,24 +185,11 @@ namespace TorkelViewer.Tests
             return path;
         }
 
-        /// <summary>An exported test (.txt) with its cell log (.txt.BVM): 4 cells, one hour.</summary>
+        /// <summary>The exported test of DocumentTests (.txt with its .txt.BVM) with the given method.</summary>
         private void WriteTest(string name, string method)
         {
-            File.WriteAllText(Path.Combine(dir, name + ".txt"), string.Join("\n",
-                "Torkel", "[Test]\t[1]", method + "\t10",
-                "Time\tVoltage\tCapacity", "Stop\t01:00\t1.80\t10", "Warning\t00:50\t1.85\t9",
-                "Time\tVoltage\tCurrent\tCapacity",
-                "0:00:00\t2.10\t10\t0", "0:30:00\t2.00\t10\t5", "1:00:00\t1.88\t10\t10", "ENDREADINGS",
-                "Item1\tCustomer AB", "Item4\tBAT-4711", "Item7\tTess Tester",
-                "Start_Date\t2024-01-15", "Start_Time\t08:00:00", "End_Date\t2024-01-15", "End_Time\t09:10:00",
-                "Duration\t01:00:00", "Nominal_Time\t01:00:00", "END_VOLTAGE\t1.88", "END_CAPACITY\t10",
-                "TEMPERATURE\t20 C", "NOM_METHOD_VAL\t10 Ah"));
-            File.WriteAllText(Path.Combine(dir, name + ".txt.BVM"), string.Join("\n",
-                "F\t0\t0\t4\t2150\t2160\t2155\t2148",
-                "O\t0\t900\t4\t2100\t2110\t2105\t2098",
-                "M\t1800000\t1800900\t4\t2000\t2010\t2005\t1998",
-                "M\t3600000\t3600900\t4\t1880\t1890\t1885\t1878",
-                "E\t3600000\t3600900\t4\t1870\t1880\t1875\t1868"));
+            File.WriteAllText(Path.Combine(dir, name + ".txt"), DocumentTests.Txt.Replace("Constant I", method));
+            File.WriteAllText(Path.Combine(dir, name + ".txt.BVM"), DocumentTests.Bvm);
         }
 
         /// <summary>The decoded content of every page (this iTextSharp has no text parser).</summary>

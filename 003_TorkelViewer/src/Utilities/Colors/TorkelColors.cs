@@ -17,9 +17,9 @@ namespace TorkelViewer.Utilities.Colors
         public static readonly Color Stop = Color.FromArgb(210, 30, 30);
         public static readonly Color Start = Color.FromArgb(120, 170, 220);
         public static readonly Color Float = Color.FromArgb(160, 200, 160);
-        public static readonly Color EndNormal = Color.FromArgb(0, 90, 170);
-        public static readonly Color EndWarning = Color.FromArgb(240, 180, 0);
-        public static readonly Color EndStop = Color.FromArgb(210, 30, 30);
+        public static readonly Color EndNormal = Voltage;
+        public static readonly Color EndWarning = Warning;
+        public static readonly Color EndStop = Stop;
 
         public static OxyColor AsOxyColor(Color color)
         {
