@@ -94,16 +94,19 @@ namespace TorkelViewer {
             double Rmin = readCalcValue(AdvancedRmin), Rmax = readCalcValue(AdvancedRmax);
 
             const int steps = 100;
-            for (int i = 0; i <= steps; i++) {
-                double U = endVoltage + (startVoltage - endVoltage) * i / steps;
-                CalcChart.Series["Load Area"].Points.AddXY(U, set.getIminAtU(U), set.getImaxAtU(U));
+            // Each area is drawn as its closed outline: along the lower edge from endVoltage to
+            // startVoltage, back along the upper edge, and down to the first point again.
+            for (int i = 0; i <= 2 * steps + 2; i++) {
+                bool upper = i > steps && i <= 2 * steps + 1;
+                double U = endVoltage + (startVoltage - endVoltage) * (upper ? 2 * steps + 1 - i : i % (2 * steps + 2)) / steps;
+                CalcChart.Series["Load Area"].Points.AddXY(U, upper ? set.getImaxAtU(U) : set.getIminAtU(U));
                 if (ITestCheck.Checked)
-                    CalcChart.Series["Test Area I"].Points.AddXY(U, Imin, Imax);
+                    CalcChart.Series["Test Area I"].Points.AddXY(U, upper ? Imax : Imin);
                 if (PTestCheck.Checked)
-                    CalcChart.Series["Test Area P"].Points.AddXY(U, Pmin / U, Pmax / U);
+                    CalcChart.Series["Test Area P"].Points.AddXY(U, (upper ? Pmax : Pmin) / U);
                 // The largest resistance gives the smallest current.
                 if (RTestCheck.Checked)
-                    CalcChart.Series["Test Area R"].Points.AddXY(U, U / Rmax, U / Rmin);
+                    CalcChart.Series["Test Area R"].Points.AddXY(U, U / (upper ? Rmin : Rmax));
             }
         }
 

@@ -8,9 +8,10 @@ namespace TorkelViewer
     {
         private PdfViewerForm pdfViewerForm = new PdfViewerForm();
 
-        // The report preview lives on the preview tab: the viewer replaces the tab's spinner and
-        // blank page renderer. reportPanel is the renderer rather than the tab, because making a
-        // tab page visible while another tab is selected would show it over that tab.
+        // The report preview lives on the preview tab, in the page renderer. The renderer lies over
+        // the tab's spinner and stays hidden until the first preview is written. reportPanel is
+        // the renderer rather than the tab, because making a tab page visible while another tab
+        // is selected would show it over that tab.
         private ReportViewForm reportViewer;
         private string temporaryFile;
 
@@ -21,7 +22,7 @@ namespace TorkelViewer
 
         private Control reportViewerPanel
         {
-            get { return previewTab; }
+            get { return pdfRenderer; }
         }
 
         /// <summary>The preview PDF: one file name from the form's file dump, made on first use.</summary>

@@ -119,8 +119,8 @@ namespace TorkelViewer
             // previewTab
             //
             this.previewTab.AutoScroll = true;
-            this.previewTab.Controls.Add(this.previewSpinnerPanel);
             this.previewTab.Controls.Add(this.pdfRenderer);
+            this.previewTab.Controls.Add(this.previewSpinnerPanel);
             this.previewTab.HorizontalScrollbar = true;
             this.previewTab.HorizontalScrollbarBarColor = true;
             this.previewTab.HorizontalScrollbarHighlightOnWheel = false;
@@ -190,6 +190,7 @@ namespace TorkelViewer
             this.pdfRenderer.Size = new System.Drawing.Size(1640, 841);
             this.pdfRenderer.TabIndex = 2;
             this.pdfRenderer.Text = "Preview Torkel report";
+            this.pdfRenderer.Visible = false;
             this.pdfRenderer.ZoomMode = PdfViewerZoomMode.FitWidth;
             //
             // CalcTab

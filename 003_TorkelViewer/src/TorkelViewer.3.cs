@@ -99,6 +99,8 @@ namespace TorkelViewer
                 {
                     if (s == null || e == null)
                         return;
+
+                    ShowSelectedCell(document, (int)e.HitTestResult.Index + 1);
                 };
             }
 
@@ -131,19 +133,36 @@ namespace TorkelViewer
                     {
                         if (s == null || e == null)
                             return;
+
+                        ShowSelectedCell(chargeDocument, (int)e.HitTestResult.Index + 1);
                     };
                 }
             }
 
-            // Once this is set, tabs_SelectedIndexChanged no longer builds the report preview,
-            // because that handler only runs while currentPlotView is null. Each call replaces the
-            // panel's plot view with a new one showing the readings model.
+            // Once this is set, tabs_SelectedIndexChanged builds the report preview each time the
+            // Preview tab is selected. Each call replaces the panel's plot view with a new one
+            // showing the readings model.
             PlotView plotView = new PlotView();
             currentPlotView = plotView;
             plotView.Model = customPlotModels[0];
             plotView.Dock = DockStyle.Fill;
             plotPanel.Controls.Clear();
             plotPanel.Controls.Add(plotView);
+        }
+
+        /// <summary>
+        /// Fills the bar selection panel with a cell's float, start and end voltages. Cells are
+        /// numbered from 1 as the voltage bar plot numbers them, and a cell without a reading
+        /// shows 0 V as its bar does.
+        /// </summary>
+        private void ShowSelectedCell(ITorkelDocument mDocument, int cell)
+        {
+            Func<List<TorkelMeasure>, double> voltage = measures => measures.Where(x => x.Cell == cell).Select(x => x.Measurement).LastOrDefault();
+
+            selectedCellNumberLabel.Text = languageManager.GetString(LanguageId.selected_cell_number) + " " + cell;
+            selectedFloatVoltageLabel.Text = languageManager.GetString(LanguageId.selected_float_cell) + ": " + voltage(mDocument.FloatCellVoltages) + " V";
+            selectedStartVoltageLabel.Text = languageManager.GetString(LanguageId.selected_start_cell) + ": " + voltage(mDocument.OpenCellVoltages) + " V";
+            selectedEndVoltageLabel.Text = languageManager.GetString(LanguageId.selected_end_cell) + ": " + voltage(mDocument.EndCellVoltages) + " V";
         }
 
         private void ShowMetadata(ITorkelDocument mDocument, string extension)
@@ -634,9 +653,9 @@ namespace TorkelViewer
             if (document == null)
                 return;
 
-            // The preview is only generated when the report tab is selected and the plot has not
-            // been set up yet.
-            if (tabs.SelectedTab == reportTab && currentPlotView == null)
+            // The preview is generated each time the Preview tab is selected, once a test is open
+            // and plotted.
+            if (tabs.SelectedTab == previewTab && currentPlotView != null)
             {
                 SaveFormData();
 

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace PdfiumViewer
 {
     /// <summary>
-    /// Page area of a PDF view. The program only places it on the preview tab and sets the
-    /// properties below; no document is loaded into it, so it paints its background only.
+    /// Page area of a PDF view. The program places it on the preview tab, sets the properties
+    /// below and puts its report viewer into it; no document is loaded into the renderer itself.
     /// </summary>
     public class PdfRenderer : Control
     {

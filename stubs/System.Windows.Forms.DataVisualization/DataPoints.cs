@@ -6,13 +6,13 @@ using System.Collections.ObjectModel;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    /// <summary>One point: an X value and one or more Y values.</summary>
+    /// <summary>One point: an X value and one Y value, as a line series takes it.</summary>
     public class DataPoint
     {
-        internal DataPoint(double xValue, double[] yValues)
+        internal DataPoint(double xValue, double yValue)
         {
             XValue = xValue;
-            YValues = yValues;
+            YValues = new[] { yValue };
         }
 
         public double XValue { get; }
@@ -20,10 +20,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double[] YValues { get; }
     }
 
-    /// <summary>
-    /// The points of a series. A point may carry several Y values (a range series gives a
-    /// lower and an upper value); each Y value index is drawn as its own line.
-    /// </summary>
+    /// <summary>The points of a series, drawn as one line through them in the order they were added.</summary>
     public class DataPointCollection : Collection<DataPoint>
     {
         private readonly Series series;
@@ -33,12 +30,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             this.series = series;
         }
 
-        /// <summary>Adds a point with the given X value and Y values; returns its index.</summary>
-        public int AddXY(double xValue, params double[] yValues)
+        /// <summary>Adds a point with the given X and Y value; returns its index.</summary>
+        public int AddXY(double xValue, double yValue)
         {
-            if (yValues == null || yValues.Length == 0)
-                throw new ArgumentException("A point needs at least one Y value.", nameof(yValues));
-            Add(new DataPoint(xValue, (double[])yValues.Clone()));
+            Add(new DataPoint(xValue, yValue));
             return Count - 1;
         }
 

@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    /// <summary>An axis; only its title is drawn.</summary>
+    /// <summary>An axis; its title is drawn, and the chart marks its scale.</summary>
     public class Axis
     {
         public string Title { get; set; } = "";
@@ -36,7 +36,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; } = "";
     }
 
-    /// <summary>A named series of points, drawn as a line (one line per Y value).</summary>
+    /// <summary>A named series of points, drawn as a line.</summary>
     public class Series
     {
         public Series()

@@ -58,7 +58,19 @@ namespace TorkelViewer.Tests
                     Assert.NotEqual("", helper.Get<MetroTextBox>(box).Text);
                 }
                 Assert.InRange(100, double.Parse(helper.Get<MetroTextBox>("posImin").Text), double.Parse(helper.Get<MetroTextBox>("posImax").Text));
-                Assert.NotEmpty(helper.Get<Chart>("CalcChart").Series["Load Area"].Points);
+
+                // The set's closed outline, one Y value a point: its lower edge from 42 V to 48 V,
+                // its upper edge back, and the first point again.
+                var set = (TorkelSet)helper.Call("readUsedAdvanced");
+                var points = helper.Get<Chart>("CalcChart").Series["Load Area"].Points;
+                var n = points.Count / 2;
+                var upper = points.Skip(n).Take(n).ToList();
+                var lower = points.Take(n).Concat(points.Skip(2 * n)).ToList();
+                Assert.All(points, p => Assert.Single(p.YValues));
+                Assert.Equal(new[] { 42.0, 48.0, 42.0 }, new[] { points[0], points[n - 1], points[2 * n] }.Select(p => p.XValue));
+                Assert.Equal(points.Take(n).Select(p => p.XValue).Reverse(), upper.Select(p => p.XValue));
+                Assert.All(lower, p => Assert.Equal(set.getIminAtU(p.XValue), p.YValues[0]));
+                Assert.All(upper, p => Assert.Equal(set.getImaxAtU(p.XValue), p.YValues[0]));
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using OxyPlot.WindowsForms;
 using TorkelViewer.Document;
@@ -78,6 +79,32 @@ namespace TorkelViewer.Tests
         }
 
         [Fact]
+        public void ClickOnABvmBarShowsThatCellsVoltages()
+        {
+            var path = Write("discharge.txt", Txt);
+            Write("discharge.txt.BVM", Bvm);
+            using (var helper = new FormHelper())
+            {
+                Open(helper, path);
+                helper.Get<TabControl>("tabs").SelectedTab = helper.Get<TabPage>("plotTab");
+                helper.Get<ComboBox>("choosePlotComboBox").SelectedIndex = 1;
+                var plotView = helper.Get<PlotView>("currentPlotView");
+                plotView.Refresh();
+                var cells = plotView.Model.Axes[0];
+                var volts = plotView.Model.Axes[1];
+                Action<double, double> click = (cell, voltage) => typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(plotView, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)cells.Transform(cell), (int)volts.Transform(voltage), 0) });
+                var labels = new[] { "selectedCellNumberLabel", "selectedFloatVoltageLabel", "selectedStartVoltageLabel", "selectedEndVoltageLabel" }
+                    .Select(name => helper.Get<Control>(name)).ToList();
+
+                click(2, 1.0);
+                Assert.Equal(new[] { "Cell 3", "Float voltage: 2.255 V", "Start voltage: 2.105 V", "End voltage: 1.94 V" }, labels.Select(l => l.Text));
+                click(0.5, 1.0);
+                Assert.Equal("Cell 3", labels[0].Text);
+            }
+        }
+
+        [Fact]
         public void XmlOpensIntoTheReportTabAndTheEventsGrid()
         {
             var path = Write("discharge.xml", Xml);
@@ -102,7 +129,9 @@ namespace TorkelViewer.Tests
             document.BatteryType = "OPzS";
             document.Comment = "Cell 7 warm";
             document.IDFields = new[] { new IDField("Site", "South"), new IDField("Room", "") }.ToList();
-            var path = Path.Combine(Path.GetTempPath(), "TorkelViewerTests", "saved.xml");
+            var dir = Path.Combine(Path.GetTempPath(), "TorkelViewerTests");
+            Directory.CreateDirectory(dir);
+            var path = Path.Combine(dir, "saved.xml");
             document.Save(path);
 
             var saved = new TorkelXMLDocument(File.ReadAllText(path));

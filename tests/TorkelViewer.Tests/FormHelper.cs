@@ -8,7 +8,8 @@ using Xunit;
 namespace TorkelViewer.Tests
 {
     /// <summary>
-    /// The main form made and shown as Program does, with reflection access to its private parts.
+    /// The main form made and shown as Program does, after the company logo is installed, with
+    /// reflection access to its private parts.
     /// </summary>
     sealed class FormHelper : IDisposable
     {
@@ -16,6 +17,7 @@ namespace TorkelViewer.Tests
 
         public FormHelper()
         {
+            Program.InstallLogo();
             Form = new TorkelViewer();
             Form.Show();
             Application.DoEvents();

@@ -57,8 +57,7 @@ namespace TorkelViewer.Tests
         [Fact]
         public void ReportHeaderBoxPutsDallenoImageAndLogoOnFirstPage()
         {
-            // As Program does: the company header reads Dalleno.jpg from the user's folder.
-            Program.InstallLogo();
+            // The company header reads Dalleno.jpg from the user's folder, where Program puts it.
             string dalleno = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer", "Dalleno.jpg");
 
             using (var helper = Open("discharge", "Constant I"))
@@ -115,24 +114,27 @@ namespace TorkelViewer.Tests
         }
 
         [Fact]
-        public void ReportTabPutsThePreviewOnThePreviewTab()
+        public void PreviewTabShowsTheReportOfTheOpenedTestAsTheReportTabSetsIt()
         {
             OnFormThread(() =>
             {
-                // An export without a test leaves an empty document and no plot, so coming back
-                // to the report tab writes the preview.
-                using (var helper = new FormHelper())
+                using (var helper = Open("discharge", "Constant I"))
                 {
-                    helper.Call("exportToPdfViewer_Click", null, EventArgs.Empty);
-                    Pump(() => helper.Get<PdfViewerForm>("pdfViewerForm").Visible);
                     var tabs = helper.Get<TabControl>("tabs");
-                    tabs.SelectedTab = helper.Get<TabPage>("plotTab");
-                    tabs.SelectedTab = helper.Get<TabPage>("reportTab");
+                    tabs.SelectedTab = helper.Get<TabPage>("previewTab");
                     Pump(() => helper.Get<Report.ReportViewForm>("reportViewer") != null);
-
                     var preview = helper.Get<Report.ReportViewForm>("reportViewer");
-                    Assert.Same(helper.Get<TabPage>("previewTab"), preview.Parent);
-                    Assert.Contains("(Battery test report)", PdfText(preview.DocumentPath));
+                    var viewer = (PdfiumViewer.PdfViewer)preview.Controls[0];
+                    Assert.True(preview.Visible && helper.Get<TabPage>("previewTab").Contains(preview));
+                    Assert.Contains("(B-17)", PdfText(preview.DocumentPath));
+                    Assert.DoesNotContain("(OPzS)", PdfText(preview.DocumentPath));
+
+                    tabs.SelectedTab = helper.Get<TabPage>("reportTab");
+                    helper.Get<TextBox>("batteryTypeTextBox").Text = "OPzS";
+                    var shown = viewer.Document;
+                    tabs.SelectedTab = helper.Get<TabPage>("previewTab");
+                    Pump(() => viewer.Document != shown);
+                    Assert.Contains("(OPzS)", PdfText(preview.DocumentPath));
                 }
             });
         }
