@@ -30,11 +30,17 @@ namespace TorkelViewer.Tests
             "<Event Time=\"2026-03-02T09:00:00\"><Event>Stop</Event><Cause>Voltage</Cause></Event>" +
             "<TimeSeries ParameterName=\"U\"><Sample Time=\"0\">50.4</Sample><Sample Time=\"3600000\">46</Sample></TimeSeries></Results></Test>";
 
-        private static string Write(string name, string content)
+        /// <summary>The path of a file in the tests' temp folder, which is made if missing.</summary>
+        private static string PathOf(string name)
         {
             var dir = Path.Combine(Path.GetTempPath(), "TorkelViewerTests");
             Directory.CreateDirectory(dir);
-            var path = Path.Combine(dir, name);
+            return Path.Combine(dir, name);
+        }
+
+        private static string Write(string name, string content)
+        {
+            var path = PathOf(name);
             File.WriteAllText(path, content);
             return path;
         }
@@ -129,9 +135,7 @@ namespace TorkelViewer.Tests
             document.BatteryType = "OPzS";
             document.Comment = "Cell 7 warm";
             document.IDFields = new[] { new IDField("Site", "South"), new IDField("Room", "") }.ToList();
-            var dir = Path.Combine(Path.GetTempPath(), "TorkelViewerTests");
-            Directory.CreateDirectory(dir);
-            var path = Path.Combine(dir, "saved.xml");
+            var path = PathOf("saved.xml");
             document.Save(path);
 
             var saved = new TorkelXMLDocument(File.ReadAllText(path));
@@ -155,7 +159,7 @@ namespace TorkelViewer.Tests
         [Fact]
         public void SettingsAreWrittenAndReadBack()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "TorkelViewerTests", Guid.NewGuid().ToString());
+            var dir = PathOf(Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
             var settings = Settings.Load(dir);
             Assert.Equal("C", settings.TemperatureUnit);
