@@ -61,7 +61,8 @@ namespace Dalleno.Reporting
             // A4 with margins left 30, right 30, top 40 and bottom 60; the larger bottom margin
             // leaves room for the stamped page footer.
             Document document = new Document(PageSize.A4, 30, 30, 40, 60);
-            PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(tempPath, FileMode.Create));
+            FileStream tempStream = new FileStream(tempPath, FileMode.Create);
+            PdfWriter writer = PdfWriter.GetInstance(document, tempStream);
             // Images are kept in the order they were added instead of being moved to a later page
             // when they don't fit.
             writer.StrictImageSequence = true;
@@ -70,21 +71,30 @@ namespace Dalleno.Reporting
             writer.PageEvent = new PdfHelper(FontManager.SMALL_TEXT, pageHeaderText);
 
             document.Open();
-
-            // Both the logo row and the address block depend on the company header, so without one
-            // neither is drawn.
-            if (companyHeader != null) RenderDallenoHeader(document);
-            if (companyHeader != null) RenderCompanyHeader(document);
-            if (documentTitle != null) RenderDocumentTitle(document);
-            if (generalHeader != null) RenderGeneral(document);
-            // Items are rendered in the order they were added, after the fixed headers and before
-            // the approval box.
-            foreach (var item in customItems)
+            try
             {
-                item.Render(fontManager, document);
+                // Both the logo row and the address block depend on the company header, so without one
+                // neither is drawn.
+                if (companyHeader != null) RenderDallenoHeader(document);
+                if (companyHeader != null) RenderCompanyHeader(document);
+                if (documentTitle != null) RenderDocumentTitle(document);
+                if (generalHeader != null) RenderGeneral(document);
+                // Items are rendered in the order they were added, after the fixed headers and before
+                // the approval box.
+                foreach (var item in customItems)
+                {
+                    item.Render(fontManager, document);
+                }
+                // The approval box always comes last, after every custom item.
+                if (useBOA) RenderBoa(writer, document);
             }
-            // The approval box always comes last, after every custom item.
-            if (useBOA) RenderBoa(writer, document);
+            catch
+            {
+                // A failed render leaves the document open; its temp file is closed and removed.
+                tempStream.Dispose();
+                File.Delete(tempPath);
+                throw;
+            }
             document.Close();
             PdfReader reader = new PdfReader(tempPath);
             using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -102,6 +112,8 @@ namespace Dalleno.Reporting
                 }
                 stamper.Close();
             }
+            reader.Close();
+            File.Delete(tempPath);
         }
         /// <summary>
         /// Add title for plot or other items.
@@ -136,6 +148,7 @@ namespace Dalleno.Reporting
         /// <returns></returns>
         public DallenoReport AddPlot(string title, List<Complex> points, Enumeration.PlotStyle type)
         {
+            if (title != null) customItems.Add(new TitleItem(title, FontManager.BIG_TITLE, false));
             customItems.Add(new PlotItem(points, type));
             return this;
         }
@@ -147,7 +160,7 @@ namespace Dalleno.Reporting
         /// <returns></returns>
         public DallenoReport AddPlot(List<Tuple<double, double>> points, Enumeration.PlotStyle type)
         {
-            // The title passed on is null, and the called overload does not render a title anyway.
+            // The title passed on is null, so the called overload adds no title.
             return AddPlot(null, points, type);
         }
         /// <summary>
@@ -177,7 +190,7 @@ namespace Dalleno.Reporting
             {
                 convPoints.Add(new Complex(pts.Item1, pts.Item2));
             }
-            // The title argument is not added to the report.
+            if (title != null) customItems.Add(new TitleItem(title, FontManager.BIG_TITLE, false));
             customItems.Add(new PlotItem(convPoints, type));
             return this;
         }
@@ -296,7 +309,8 @@ namespace Dalleno.Reporting
         /// <returns></returns>
         public DallenoReport AddImage(string path, ImageAlignment alignment, string title)
         {
-            // The title argument is not added to the report.
+            this.customItems.Add(new TitleItem(title, FontManager.BIG_TITLE, false));
+
             Image image = Image.GetInstance(path);
 
             this.customItems.Add(new ImageItem(image, alignment));
@@ -537,8 +551,9 @@ namespace Dalleno.Reporting
             comp.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
             comp.Border = 0;
             // The table has two columns but only one cell is added; iTextSharp drops an incomplete
-            // last row unless it is completed.
+            // last row, so the row is completed with an empty cell.
             companyT.AddCell(comp);
+            companyT.CompleteRow();
 
             outer.AddCell(companyT);
             document.Add(outer);

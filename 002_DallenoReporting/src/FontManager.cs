@@ -38,8 +38,8 @@ namespace Dalleno.Reporting
             Font.BOLD, BaseColor.Green);
 
         /// <summary>
-        /// Only TITLE, SUB and SUBSUB map to their own sizes (18, 12, 10 point bold); any other
-        /// value falls through to the 18 point title font.
+        /// TITLE, SUB, SUBSUB and Smaller map to their own sizes (18, 12, 10 and 8 point bold); any
+        /// other value falls through to the 18 point title font.
         /// </summary>
         public iTextSharp.text.Font GetFont(FontSize fontSize)
         {
@@ -49,6 +49,8 @@ namespace Dalleno.Reporting
                 return SMALL_TITLE;
             else if (fontSize == FontSize.SUBSUB)
                 return XSMALL_TITLE;
+            else if (fontSize == FontSize.Smaller)
+                return BOLD_TEXT;
 
             return BIG_TITLE;
         }

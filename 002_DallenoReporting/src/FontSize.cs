@@ -24,8 +24,7 @@ namespace Dalleno.Reporting
         SUBSUB = 2,
 
         /// <summary>
-        /// A size below the tertiary one; FontManager.GetFont has no font of its own for it and
-        /// returns the title font.
+        /// A size below the tertiary one.
         /// </summary>
         Smaller = 3
     }

@@ -117,11 +117,11 @@ namespace TorkelViewer
         /// </summary>
         private BinnObject getBite5RefObject(string fileName)
         {
+            FileStream input = null;
             try
             {
-                // If an exception is thrown between here and a Close call, the stream is left
-                // open.
-                FileStream input = File.Open(fileName, FileMode.Open);
+                // The file is only read, so it may be read-only or open elsewhere.
+                input = File.OpenRead(fileName);
                 BinaryReader binReader = new BinaryReader(input);
                 // The leading four bytes are skipped; Read measures the object from its own size
                 // field.
@@ -151,6 +151,10 @@ namespace TorkelViewer
             }
             catch (System.Exception)
             {
+                if (input != null)
+                {
+                    input.Close();
+                }
                 return null;
             }                   
         }
@@ -178,11 +182,11 @@ namespace TorkelViewer
             }
             try
             {
-                input = File.Open(fileName, FileMode.Open);
+                input = File.OpenRead(fileName);
                 BinaryReader binReader = new BinaryReader(input);
-                // The test is strictly greater than, so a last record that exactly fills the rest
-                // of the file is never read.
-                while (input.Length - input.Position > IMPE_REC_SIZE)
+                // A record is read while IMPE_REC_SIZE bytes are left, so the last one that exactly
+                // fills the rest of the file is read too.
+                while (input.Length - input.Position >= IMPE_REC_SIZE)
                 {
                     uint cell = binReader.ReadUInt32();
 
@@ -190,10 +194,9 @@ namespace TorkelViewer
                     double volt = ReadSiValue(ref binReader);
 
                     int time = binReader.ReadInt32();
-                    // The epoch is converted to local time before the seconds are added, so the
-                    // stamp is shifted by the machine's offset at the epoch, not at the measured
-                    // time.
-                    DateTime measuredAt = new DateTime(1970, 1, 1).ToLocalTime().AddSeconds(time);                    
+                    // The seconds are added to the epoch before it is converted to local time, so
+                    // the machine's offset at the measured time applies.
+                    DateTime measuredAt = new DateTime(1970, 1, 1).AddSeconds(time).ToLocalTime();
 
                     // Records with cell 0 are skipped but still advance pass, so pass numbers keep
                     // counting file records.

@@ -17,9 +17,8 @@ namespace TorkelViewer
         }
         public string GetFileName(string extension)
         {
-            // GetTempFileName also creates an empty file in the system temp folder; only its
-            // unique name is reused here, with the extension appended.
-            return Path.Combine(basePath, Path.GetFileName(Path.GetTempFileName()) + "." + extension);
+            // A random name, which creates no file, with the extension appended.
+            return Path.Combine(basePath, Path.GetRandomFileName() + "." + extension);
         }
 
         public void ClearFileDump()

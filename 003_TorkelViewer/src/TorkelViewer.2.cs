@@ -77,7 +77,9 @@ namespace TorkelViewer
             reportPanelLeft.Focus();
 
             // This runs whether or not a file was opened, so the logo is reloaded from the
-            // settings after every open attempt, including a cancelled one.
+            // settings after every open attempt, including a cancelled one. The previous logo is
+            // disposed once replaced, which releases its file.
+            var previousLogo = selectedLogo;
             selectedLogo = Properties.Resources.blank_logo;
             try
             {
@@ -88,6 +90,7 @@ namespace TorkelViewer
             }
             catch (Exception) { }
             logoPictureBox.Image = selectedLogo;
+            previousLogo.Dispose();
         }
 
         private void LoadChargeData_Click(object sender, EventArgs e)
@@ -183,9 +186,10 @@ namespace TorkelViewer
                     }
                 } else if (extension == ".xml")
                 {
-                    // This clears the form before the file is read and before the charge/main
-                    // branch. It therefore also runs when an XML charge set is loaded.
-                    ResetFormData();
+                    // This clears the form before the file is read, unless the file is a charge
+                    // set, which leaves the form to the main document.
+                    if (!chargeDocLoad)
+                        ResetFormData();
                     // No encoding is given here, so StreamReader uses UTF-8 and switches if the
                     // file starts with a byte-order mark.
                     using (var sr = new StreamReader(filePath))

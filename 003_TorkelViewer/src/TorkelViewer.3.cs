@@ -413,24 +413,33 @@ namespace TorkelViewer
 
         private async void exportToPdfViewer_Click(object sender, EventArgs e)
         {
-            // The preview always overwrites tmp.pdf in the current working directory before
-            // opening it.
-            await CreatePdfAsync(@".\tmp.pdf");
+            try
+            {
+                // The preview always overwrites tmp.pdf in the current working directory before
+                // opening it.
+                await CreatePdfAsync(@".\tmp.pdf");
 
-            var viewer = new PdfiumViewer.PdfDocument(@".\tmp.pdf");
-            pdfViewerForm.DocPath = @".\tmp.pdf";
-            pdfViewerForm.PdfViewer.Document = viewer;
-            pdfViewerForm.Show();
+                var viewer = new PdfiumViewer.PdfDocument(@".\tmp.pdf");
+                pdfViewerForm.DocPath = @".\tmp.pdf";
+                pdfViewerForm.PdfViewer.Document = viewer;
+                pdfViewerForm.Show();
+            }
+            catch (Exception ex)
+            {
+                MetroMessageBox.Show(this,
+                    languageManager.GetString(LanguageId.export_error_on_write) + Environment.NewLine + ex.Message,
+                    languageManager.GetString(LanguageId.export_error), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private Task CreatePdfAsync(string path)
         {
-            // CreatePdf runs on a thread pool thread, and its exceptions surface at the await in
-            // the caller.
-            return Task.Run(() => CreatePdf(path));
+            // CreatePdf reads the form on this thread and writes the report on a thread pool
+            // thread; its exceptions surface at the await in the caller.
+            return CreatePdf(path);
         }
 
-        private void CreatePdf(string path)
+        private Task CreatePdf(string path)
         {
             SaveFormData();
 
@@ -451,7 +460,7 @@ namespace TorkelViewer
             };
 
             TorkelReport report = new TorkelReport(document, chargeDocument, languageManager);
-            report.CreateReport(new TorkelReportExtras
+            var extras = new TorkelReportExtras
             {
                 ShowBVMCellVoltages = showBvmCellVoltagesCheckBox.Checked,
                 ShowBVMSummary = showBvmSummaryCheckBox.Checked,
@@ -483,7 +492,9 @@ namespace TorkelViewer
 
                 showUserDefinedTimeStamps = showUserDefinedTSCheckBox.Checked,
                 UserDefinedPercentagePoints = tuples
-            }, showReportHeaderCheckBox.Checked ? new CompanyDetails {Logo = selectedLogo} : null, path);
+            };
+            var companyDetails = showReportHeaderCheckBox.Checked ? new CompanyDetails {Logo = selectedLogo} : null;
+            return Task.Run(() => report.CreateReport(extras, companyDetails, path));
         }
 
         private int GetNumberOfCellsInBvmBarDiagram()
@@ -521,10 +532,13 @@ namespace TorkelViewer
         {
             try
             {
-                // Image.FromFile keeps the image file open for as long as the image exists. A load
-                // failure shows an error and leaves the previous logo in place.
+                // Image.FromFile keeps the image file open for as long as the image exists, so the
+                // previous logo is disposed once replaced. A load failure shows an error and leaves
+                // the previous logo in place.
+                var previousLogo = selectedLogo;
                 selectedLogo = Image.FromFile(selectLogoDialog.FileName, true);
                 logoPictureBox.Image = selectedLogo;
+                previousLogo.Dispose();
                 logoPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
             }
             catch (Exception ex)
@@ -640,6 +654,8 @@ namespace TorkelViewer
             }
             catch (Exception ex)
             {
+                splash.Close();
+
                 // Exceptions from CreatePdf, including number conversion errors, are reported here
                 // instead of escaping the async void handler.
                 MetroMessageBox.Show(this,
@@ -657,27 +673,28 @@ namespace TorkelViewer
             // and plotted.
             if (tabs.SelectedTab == previewTab && currentPlotView != null)
             {
-                SaveFormData();
-
-                List<TorkelEvent> events = eventsGrid.DataSource as List<TorkelEvent>;
-
-                List<Tuple<string, int>> tuples = new List<Tuple<string, int>>()
+                try
                 {
-                    Tuple.Create("P1", txtBoxP1.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP1.Text)),
-                      Tuple.Create("P2", txtBoxP2.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP2.Text)),
-                      Tuple.Create("P3", txtBoxP3.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP3.Text)),
-                      Tuple.Create("P4", txtBoxP4.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP4.Text)),
-                      Tuple.Create("P5", txtBoxP5.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP5.Text)),
-                      Tuple.Create("P6", txtBoxP6.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP6.Text)),
-                      Tuple.Create("P7", txtBoxP7.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP7.Text))
-                };
+                    SaveFormData();
 
-                TorkelReport report = new TorkelReport(document, chargeDocument, languageManager);
-                await Task.Run(() =>
-                {
+                    List<TorkelEvent> events = eventsGrid.DataSource as List<TorkelEvent>;
+
+                    List<Tuple<string, int>> tuples = new List<Tuple<string, int>>()
+                    {
+                        Tuple.Create("P1", txtBoxP1.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP1.Text)),
+                          Tuple.Create("P2", txtBoxP2.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP2.Text)),
+                          Tuple.Create("P3", txtBoxP3.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP3.Text)),
+                          Tuple.Create("P4", txtBoxP4.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP4.Text)),
+                          Tuple.Create("P5", txtBoxP5.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP5.Text)),
+                          Tuple.Create("P6", txtBoxP6.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP6.Text)),
+                          Tuple.Create("P7", txtBoxP7.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP7.Text))
+                    };
+
+                    TorkelReport report = new TorkelReport(document, chargeDocument, languageManager);
                     // These extras mirror the ones built in CreatePdf. A new report option has to
-                    // be added in both places, or the preview and the saved PDF will differ.
-                    report.CreateReport(new TorkelReportExtras
+                    // be added in both places, or the preview and the saved PDF will differ. They
+                    // are read from the form on this thread; only the report is written on another.
+                    var extras = new TorkelReportExtras
                     {
                         ShowBVMVoltageBars = showBvmVoltageBarsCheckBox.Checked,
                         ShowBVMCellVoltages = showBvmCellVoltagesCheckBox.Checked,
@@ -709,26 +726,34 @@ namespace TorkelViewer
 
                         showUserDefinedTimeStamps = showUserDefinedTSCheckBox.Checked,
                         UserDefinedPercentagePoints = tuples
-                    }, showReportHeaderCheckBox.Checked ? new CompanyDetails {Logo = selectedLogo} : null, TemporaryFile);
-                });
+                    };
+                    var companyDetails = showReportHeaderCheckBox.Checked ? new CompanyDetails {Logo = selectedLogo} : null;
+                    await Task.Run(() => report.CreateReport(extras, companyDetails, TemporaryFile));
 
-                reportPanel.Visible = true;
+                    reportPanel.Visible = true;
 
-                // The viewer is created once. Later runs only point it at the regenerated
-                // temporary file and refresh it.
-                if (reportViewer == null)
-                {
-                    reportViewer = new ReportViewForm();
-                    reportViewer.Dock = DockStyle.Fill;
-                    reportViewerPanel.Controls.Clear();
-                    reportViewerPanel.Controls.Add(reportViewer);
-                    reportViewer.DocumentPath = TemporaryFile;
-                    reportViewer.RefreshDocument();
+                    // The viewer is created once. Later runs only point it at the regenerated
+                    // temporary file and refresh it.
+                    if (reportViewer == null)
+                    {
+                        reportViewer = new ReportViewForm();
+                        reportViewer.Dock = DockStyle.Fill;
+                        reportViewerPanel.Controls.Clear();
+                        reportViewerPanel.Controls.Add(reportViewer);
+                        reportViewer.DocumentPath = TemporaryFile;
+                        reportViewer.RefreshDocument();
+                    }
+                    else
+                    {
+                        reportViewer.DocumentPath = TemporaryFile;
+                        reportViewer.RefreshDocument();
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    reportViewer.DocumentPath = TemporaryFile;
-                    reportViewer.RefreshDocument();
+                    MetroMessageBox.Show(this,
+                        languageManager.GetString(LanguageId.export_error_on_write) + Environment.NewLine + ex.Message,
+                        languageManager.GetString(LanguageId.export_error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

@@ -51,6 +51,7 @@ namespace TorkelViewer
             {
                 MetroMessageBox.Show(this, "Torkel Viewer could not start because no language files are available. Reinstall the program to fix the problem.", "No default language available", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Close();
+                return;
             }
 
             List<LanguageFile> duplicateLanguages = this.languageManager.GetDuplicateLanguages();
@@ -534,7 +535,7 @@ namespace TorkelViewer
 
         private void autoZoomAxesButton_Click(object sender, EventArgs e)
         {
-            if (this.currentPlotView.Model != null)
+            if (this.currentPlotView != null && this.currentPlotView.Model != null)
             {
                 foreach (Axis axis in this.currentPlotView.Model.Axes)
                 {

@@ -108,8 +108,9 @@ namespace TorkelViewer {
                         MaxCurrent = MinCurrent = 0;
                     }
 
-                    // The box text is built with the upper bound first and the lower bound second.
-                    StandardCurrent.Text = MinCurrent + " - " + MaxCurrent;
+                    // The box text is built with the lower bound (MaxCurrent) first and the upper
+                    // bound (MinCurrent) second, as on the advanced tab.
+                    StandardCurrent.Text = MaxCurrent + " - " + MinCurrent;
                 }
             }
         }

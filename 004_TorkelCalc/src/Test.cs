@@ -244,6 +244,8 @@ namespace TorkelCalc
 			//Always add at least one more set to see if there is a cheaper alternative in case current faster yield non minimized set
 			for (int k = 0; k < counter; k++)
 			{
+				// Each round grows the sets of the round before, less the dominated ones.
+				List<TorkelSet> grown = new List<TorkelSet>();
 				foreach (TorkelSet T3 in current)
 				{
 					tSet = T3;
@@ -253,9 +255,19 @@ namespace TorkelCalc
 						TorkelSet tSetNew = new TorkelSet(tSet);
 						tSetNew.addTorkel(T);
 						tSetNew.updatePrice(owned, assortment);
-						otherSets.Add(tSetNew);
+						grown.Add(tSetNew);
 					}
 				}
+				for (int i = 0; i < grown.Count; i++)
+				{
+					if (isStupid(grown[i], grown, assortment))
+					{
+						grown.Remove(grown[i]);
+						i--;
+					}
+				}
+				otherSets.AddRange(grown);
+				current = grown;
 				otherSets.Sort(delegate (TorkelSet x, TorkelSet y) { return x.totalPrice.CompareTo(y.totalPrice); });
 				for (int i = 0; i < otherSets.Count; i++)
 				{

@@ -191,7 +191,7 @@ namespace TorkelCalc
 		/// <summary>
 		/// For each non-Torkel unit, steps the setting up while the set's current at Umin is still
 		/// below ImaxUmax, then drops back one once Umax falls below the required voltage. If
-		/// setting 0 already fails Umax this leaves setting at -1.
+		/// setting 0 already fails Umax the unit stays on setting 0.
 		/// </summary>
 		public void optimizeTXLSetting(double Umin, double Umax, double ImaxUmax)
 		{
@@ -206,7 +206,7 @@ namespace TorkelCalc
 						{
 							if (T.getUmax(i) < Umax)
 							{
-								T.setting = i - 1;
+								T.setting = Math.Max(i - 1, 0);
 								break;
 							}
 						}

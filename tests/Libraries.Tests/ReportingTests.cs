@@ -41,6 +41,14 @@ namespace Libraries.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), "Libraries.Tests-report.pdf");
             DallenoReport report = NewReport();
+            // The company header draws the Dalleno logo from the user's Torkel Viewer folder beside
+            // the company's own logo.
+            string logo = Path.Combine(Path.GetTempPath(), "Libraries.Tests-logo.jpg");
+            using (var bitmap = new System.Drawing.Bitmap(400, 100)) bitmap.Save(logo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer");
+            Directory.CreateDirectory(folder);
+            if (!File.Exists(Path.Combine(folder, "Dalleno.jpg"))) File.Copy(logo, Path.Combine(folder, "Dalleno.jpg"));
+            report.SetCompanyHeader(new CompanyHeader { CompanyName = "Acme Power AB", CompanyAddress = "Main Street 1", ZipCode = "123 45", City = "Uppsala", Logo = File.ReadAllBytes(logo) });
             report.AddReportTitle("Discharge test report");
             report.GeneralHeader(new GeneralHeader
             {
@@ -74,14 +82,14 @@ namespace Libraries.Tests
             int pages = reader.NumberOfPages;
             Assert.InRange(pages, 2, 4);
             string text = string.Concat(Enumerable.Range(1, pages).Select(i => Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(i))));
-            foreach (string part in new[] { "Discharge test report", "Substation North", "Instrument settings", "44.9 V", "End voltage reached",
+            foreach (string part in new[] { "Acme Power AB", "Main Street 1", "Discharge test report", "Substation North", "Instrument settings", "44.9 V", "End voltage reached",
                 "No remarks during the test.", "bvm title", "1.86", "Tess Tester", "Adam Approver", "5/18/2024", "Created using Dalleno report tool" })
             {
                 Assert.Contains("(" + part + ")", text);
             }
             Assert.Contains(string.Format("(Page {0} of {0})", pages), text);
-            // The line plot and the bar series are placed as images.
-            Assert.Equal(2, Regex.Matches(text, @"/\w+ Do\b").Count);
+            // The two logos, the line plot and the bar series are placed as images.
+            Assert.Equal(4, Regex.Matches(text, @"/\w+ Do\b").Count);
             reader.Close();
         }
 
@@ -92,9 +100,25 @@ namespace Libraries.Tests
         }
 
         [Fact]
-        public void BVMTableNeedsAllTenValues()
+        public void ParameterTableHeadingTakesTheRequestedFontSize()
         {
+            string path = Path.Combine(Path.GetTempPath(), "Libraries.Tests-parameters.pdf");
+            NewReport().AddParamTable(new List<Tuple<string, string>> { Tuple.Create("Test current", "100 A") }, "Instrument settings", FontSize.SUBSUB).Create(path);
+
+            PdfReader reader = new PdfReader(path);
+            Assert.Matches(@"/\w+ 10 Tf\s+0 0 0 rg\s+\(Instrument settings\)", Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(1)));
+            reader.Close();
+        }
+
+        [Fact]
+        public void BVMTableNeedsTheFloatAndEndValuesThatItShows()
+        {
+            Func<BVMTable.BVMBuilder> floatAndOpen = () => BVMTable.GetBuilder()
+                .SetMinFloatValues(3, "2.21").SetMaxFloatValues(7, "2.30").SetFloatAverage("2.25")
+                .SetMinOpenValues(3, "2.11").SetMaxOpenValues(7, "2.20").SetOpenAverage("2.15");
             Assert.Throws<InvalidOperationException>(() => BVMTable.GetBuilder().SetMinFloatValues(1, "2.2").Build());
+            Assert.Throws<InvalidOperationException>(() => floatAndOpen().Build());
+            Assert.NotNull(floatAndOpen().SetMinEndValues(5, "1.74").SetMaxEndValues(1, "1.86").SetEndAverage("1.80").Build());
         }
     }
 }

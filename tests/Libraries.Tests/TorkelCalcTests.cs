@@ -49,6 +49,34 @@ namespace Libraries.Tests
         }
 
         [Fact]
+        public void ExtraRoundsReachCheaperSetsOfMoreUnits()
+        {
+            // Four 30 A units (400) are the first set to give 120 A; six 20 A units give it for 360.
+            TorkelSet assortment = new TorkelSet();
+            assortment.addTorkel(new TorkelSetTorkelTXL("A", true, 1, 100000, 0, 100, 10, new[] { 0.01 }, new[] { 60.0 }, new[] { 30.0 }));
+            assortment.addTorkel(new TorkelSetTorkelTXL("B", true, 1, 100000, 0, 60, 10, new[] { 0.01 }, new[] { 60.0 }, new[] { 20.0 }));
+            Test test = new Test(new Battery(48, 42), new TorkelSet());
+            test.setItest(120);
+
+            TorkelSet cheapest = test.findCheapestSet(assortment)[0];
+
+            Assert.Equal(360, cheapest.totalPrice);
+            Assert.All(cheapest.Torkels, t => Assert.Equal("B", t.modelNr));
+        }
+
+        [Fact]
+        public void BankBelowTheVoltageAtEverySettingStaysOnItsFirstSetting()
+        {
+            TorkelSet set = new TorkelSet();
+            set.addTorkel(new TorkelSetTorkelTXL("TX", false, 2, 3000, 0, 2500, 5, new[] { 2.0, 1.0 }, new[] { 40.0, 30.0 }, new[] { 20.0, 30.0 }));
+
+            set.optimizeTXLSetting(42, 48, 100);
+
+            Assert.Equal(0, set.Torkels[0].setting);
+            Assert.Equal(0, set.getImaxAtU(42));
+        }
+
+        [Fact]
         public void CheapestSetNeedsATestType()
         {
             Test test = new Test(new Battery(48, 42), new TorkelSet());

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using OxyPlot.WindowsForms;
 using TorkelViewer.Document;
@@ -85,6 +87,32 @@ namespace TorkelViewer.Tests
         }
 
         [Fact]
+        public void TxtReadsReadingsBeforeTheStartAndLogRowsWithMoreCells()
+        {
+            var document = new TorkelTXTDocument(Txt.Replace("Time\tU\tI\tQ\n", "Time\tU\tI\tQ\n-0:05\t52.1\t0\t0\n"),
+                Bvm.Replace("\t1900\nE", "\t1900\t1910\nE"));
+            Assert.Equal("52.1", document.FloatVoltage);
+            Assert.Equal("50.4", document.StartVoltage);
+            Assert.Equal(1.91, document.CellVoltageSeries(5).Single().Value);
+        }
+
+        [Fact]
+        public void XmlChargeDataLeavesTheOpenedTestOnTheForm()
+        {
+            var path = Write("discharge.txt", Txt);
+            Write("discharge.txt.BVM", Bvm);
+            using (var helper = new FormHelper())
+            {
+                Open(helper, path);
+                helper.Set("chargeDocLoad", true);
+                Open(helper, Write("charge.xml", Xml));
+                Assert.Equal("B-42", helper.Get<ITorkelDocument>("chargeDocument").BatteryId);
+                Assert.Equal("B-17", helper.Get<Control>("batteryIdTextBox").Text);
+                Assert.Equal("A. Tester", helper.Get<Control>("testedByTextBox").Text);
+            }
+        }
+
+        [Fact]
         public void ClickOnABvmBarShowsThatCellsVoltages()
         {
             var path = Write("discharge.txt", Txt);
@@ -135,14 +163,28 @@ namespace TorkelViewer.Tests
             document.BatteryType = "OPzS";
             document.Comment = "Cell 7 warm";
             document.IDFields = new[] { new IDField("Site", "South"), new IDField("Room", "") }.ToList();
+            document.Temperature = "21.5";
+            document.SetEndCellVoltages(new TorkelMeasure(3, 1.9));
             var path = PathOf("saved.xml");
-            document.Save(path);
+            // Saved where a comma is the decimal separator.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                document.Save(path);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             var saved = new TorkelXMLDocument(File.ReadAllText(path));
             Assert.Null(saved.Validate(Properties.Resources.Schema));
             Assert.Equal("OPzS", saved.BatteryType);
             Assert.Equal("Cell 7 warm", saved.Comment);
             Assert.Equal("South", saved.IDFields.Single().Value);
+            Assert.Equal("21.5", saved.Temperature);
+            Assert.Equal(new[] { "3 1.9" }, saved.EndCellVoltages.Select(m => m.Cell + " " + m.Measurement.ToString(CultureInfo.InvariantCulture)));
             Assert.Equal("Constant I", saved.TestMethod);
             Assert.Equal(document.StartTime, saved.StartTime);
             Assert.Equal(new[] { "Stop", "Voltage" }, new[] { saved.Events[0].Status, saved.Events[0].Reason });

@@ -111,7 +111,7 @@ namespace TorkelViewer.Tests
 
         /// <summary>
         /// DVA??.DAT: 24-byte records (cell, impedance and voltage as a single and four spare bytes,
-        /// seconds since 1970); the reader stops when no more than 28 bytes are left.
+        /// seconds since 1970) and four closing bytes; the last record and those make the last 28.
         /// </summary>
         private static byte[] DvaDat()
         {
@@ -127,7 +127,7 @@ namespace TorkelViewer.Tests
                     writer.Write(0u);
                     writer.Write(1500000000);
                 }
-                writer.Write(new byte[28]);
+                writer.Write(new byte[4]);
                 writer.Flush();
                 return stream.ToArray();
             }

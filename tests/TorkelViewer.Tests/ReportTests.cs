@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using Xunit;
@@ -139,6 +140,39 @@ namespace TorkelViewer.Tests
             });
         }
 
+        [Fact]
+        public void PercentagePointThatIsNoNumberGivesAnErrorOnSaveExportAndPreview()
+        {
+            OnFormThread(() =>
+            {
+                using (var helper = Open("discharge", "Constant I"))
+                {
+                    helper.Get<TextBox>("txtBoxP1").Text = "ten";
+                    helper.Get<SaveFileDialog>("savePdfFileDialog").FileName = Path.Combine(dir, "saved.pdf");
+                    var errors = new System.Collections.Generic.List<string>();
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        // The error boxes are answered as a user would close them.
+                        timer.Tick += (sender, e) =>
+                        {
+                            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            {
+                                errors.Add(box.Text);
+                                box.Close();
+                            }
+                        };
+                        timer.Start();
+                        helper.Call("savePdfFileDialog_FileOk", null, new System.ComponentModel.CancelEventArgs());
+                        helper.Call("exportToPdfViewer_Click", null, EventArgs.Empty);
+                        helper.Get<TabControl>("tabs").SelectedTab = helper.Get<TabPage>("previewTab");
+                        Pump(() => errors.Count == 3);
+                    }
+                    Assert.Equal(new[] { "Save failed", "Export failed", "Export failed" }, errors);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Report.Splash);
+                }
+            });
+        }
+
         /// <summary>
         /// Runs the form's async handlers as the program does: they come back to the form's thread
         /// after the report is written. Export to PDF viewer writes .\tmp.pdf in the working
@@ -183,7 +217,7 @@ namespace TorkelViewer.Tests
         private string CreatePdf(FormHelper helper)
         {
             var path = Path.Combine(dir, "report.pdf");
-            helper.Call("CreatePdf", path);
+            ((Task)helper.Call("CreatePdf", path)).Wait();
             return path;
         }
 

@@ -31,8 +31,9 @@ namespace Dalleno.Reporting.ReportItems
             Font regularFont = fontManager.GetFont(fontSize);
 
             PdfPTable table = new PdfPTable(2);
-            // The heading spans both columns, so it takes a full row of its own.
-            table.AddCell(new PdfPCell(new Phrase(this.title, FontManager.SMALL_TITLE)) { BackgroundColor = BaseColor.White, HorizontalAlignment = Element.ALIGN_LEFT, Padding = 3.0f, Colspan = 2 });
+            // The heading, in the requested font, spans both columns, so it takes a full row of
+            // its own.
+            table.AddCell(new PdfPCell(new Phrase(this.title, regularFont)) { BackgroundColor = BaseColor.White, HorizontalAlignment = Element.ALIGN_LEFT, Padding = 3.0f, Colspan = 2 });
 
             // Each pair adds exactly two cells, label then value, so every row is complete; an
             // empty list gives only the heading row.

@@ -107,6 +107,9 @@ namespace TorkelViewer.Document
                 // Readings are integers in thousandths and are scaled down, so 2150 becomes 2.15.
                 var measurements = data.Select(x => Convert.ToInt32(x)).Select((x, index) => 
                     new TorkelSample(start + timeStep * index, x / 1000.0)).ToList();
+                // A row with more readings than that count gets series for its extra cells.
+                while (cellVoltageSeries.Count < measurements.Count)
+                    cellVoltageSeries.Add(new List<TorkelSample>());
                 for (var j = 0; j < measurements.Count; j++)
                 {
                     // The value at position j goes to series j, so each series collects one cell's
@@ -241,11 +244,14 @@ namespace TorkelViewer.Document
 
         /// <summary>
         /// Accepts hours and minutes with optional seconds, so "1:5" is 1 h 5 min and "12:30:00" is
-        /// 12 h 30 min. Any other form throws FormatException.
+        /// 12 h 30 min. A leading minus, as on readings before the discharge start, gives a
+        /// negative span. Any other form throws FormatException.
         /// </summary>
         private TimeSpan ParseTimeSpan(string str)
         {
             TimeSpan result;
+            if (str.StartsWith("-"))
+                return ParseTimeSpan(str.Substring(1)).Negate();
             if (TimeSpan.TryParseExact(str,
                 new string[] { @"h\:m", @"hh\:m", @"hh\:mm", @"h\:mm", @"h\:m\:ss", @"hh\:m\:ss", @"hh\:mm\:ss", @"h\:mm\:ss" },
                 CultureInfo.InvariantCulture, out result))

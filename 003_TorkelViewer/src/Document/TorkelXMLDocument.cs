@@ -282,8 +282,10 @@ namespace TorkelViewer.Document
 
       public void SetEndCellVoltages(TorkelMeasure tm)
       {
-          EndCellVoltages.Clear();
-          EndCellVoltages.Add(tm);
+          // The stored end cell voltages are replaced by this one.
+          Results.Elements("EndCellVoltage").Remove();
+          SetResultsField("EndCellVoltage", XmlConvert.ToString(tm.Measurement));
+          Results.Element("EndCellVoltage").SetAttributeValue("Index", tm.Cell);
       }
 
       public string EndVoltage
@@ -767,7 +769,7 @@ namespace TorkelViewer.Document
       {
          // Falls back to an empty TimeSeries element, so an unknown parameter yields an empty
          // sample list rather than null.
-         return Results.Elements( "TimeSeries" ).FirstOrDefault( node => node.Attribute( "ParameterName" ).Value == name ) ?? XNode( "TimeSeries" );
+         return Results.Elements( "TimeSeries" ).FirstOrDefault( node => FieldValue( node.Attribute( "ParameterName" ) ) == name ) ?? XNode( "TimeSeries" );
       }
 
       /// <summary>
@@ -1066,18 +1068,18 @@ namespace TorkelViewer.Document
                {
                   // A Fahrenheit reading is stored in Celsius, rounded to a whole degree. For
                   // example, 77 F gives 5/9 × 45 = 25 C.
-                  temp.Value = 5.0 / 9.0 * ( Convert.ToDouble( Results.Element( "Temperature" ).Value ) - 32 );
+                  temp.Value = 5.0 / 9.0 * ( XmlConvert.ToDouble( Results.Element( "Temperature" ).Value.Replace( ",", "." ) ) - 32 );
                   temp.Value = Math.Round( temp.Value, 0 );
                }
                else
                {
-                  temp.Value = Convert.ToDouble( Results.Element( "Temperature" ).Value );
+                  temp.Value = XmlConvert.ToDouble( Results.Element( "Temperature" ).Value.Replace( ",", "." ) );
                }
             }
             else
             {
-               // With no Unit attribute, a comma is turned into a point before the invariant
-               // parse, so "21,5" is read as 21.5.
+               // As with a unit, a comma is turned into a point before the invariant parse, so
+               // "21,5" is read as 21.5.
                temp.Value = XmlConvert.ToDouble( Results.Element( "Temperature" ).Value.Replace( ",", "." ) );
             }
             results.Temperature = temp;

@@ -82,13 +82,12 @@ namespace TorkelViewer.Localization
         }
 
         /// <summary>
-        /// Uses the base hash rather than the language name, so equal files can hash differently;
-        /// hashed collections will not treat them as the same.
+        /// Hashes the language name, as Equals compares it.
         /// </summary>
         public override int GetHashCode()
         {
 
-            return base.GetHashCode();
+            return this.ToString().GetHashCode();
         }
 
         public string getPath()

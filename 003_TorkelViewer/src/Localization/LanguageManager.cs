@@ -39,8 +39,8 @@ namespace TorkelViewer.Localization
         }
 
         /// <summary>
-        /// Returns only files whose language name was not already loaded. Equality is by name, so a
-        /// changed file with a known name is neither added nor returned.
+        /// Adds the files whose language name is new, and returns the files that are left out
+        /// because another file already has their language name. Equality is by name.
         /// </summary>
         public List<LanguageFile> Reload()
         {
@@ -55,8 +55,8 @@ namespace TorkelViewer.Localization
                 }
             }
 
-            // Every new file was added to languageFiles in the loop above, so this removes all of
-            // them and the result appears always to be empty.
+            // Each loaded file is removed once, so what is left are the further files with an
+            // already loaded name: the duplicates the caller reports.
             foreach (LanguageFile l in languageFiles) {
                 newLanguageFiles.Remove(l);
             }
@@ -181,18 +181,17 @@ namespace TorkelViewer.Localization
             {
                 string text = languageFile.GetString(key);
 
-                // A current language with a null default would fail here when the key is missing.
+                // A key missing from the current language is looked up in the default, if any.
                 if (text == null)
-                    return defaultLanguage.GetString(key) ?? string.Empty;
+                    return (defaultLanguage == null ? null : defaultLanguage.GetString(key)) ?? string.Empty;
                 else
                     return text;
             }
         }
 
         /// <summary>
-        /// Any failure, such as a missing directory, bad XML, a file without a language element or
-        /// a repeated string name, discards every file from this directory, including ones already
-        /// parsed.
+        /// A missing directory gives no files. A file with bad XML, without a language element or
+        /// with a repeated string name is skipped; the other files of the directory still load.
         /// </summary>
         private List<LanguageFile> LoadLanguages(string directory)
         {
@@ -207,24 +206,28 @@ namespace TorkelViewer.Localization
                     // The comparison is case-sensitive, so ".XML" files are skipped.
                     if (!file.Extension.Equals(".xml")) continue;
 
-                    using (StreamReader reader = new StreamReader(file.FullName))
+                    try
                     {
-                        string content = reader.ReadToEnd();
-                        XDocument pkg = XDocument.Parse(content);
-                        Dictionary<string, string> strings = new Dictionary<string, string>();
-
-                        string languageName = pkg.Root.Descendants("language").First().Value;
-
-                        foreach (XElement x in pkg.Root.Descendants("string"))
+                        using (StreamReader reader = new StreamReader(file.FullName))
                         {
-                            strings.Add(x.Attribute("name").Value, x.Value);
+                            string content = reader.ReadToEnd();
+                            XDocument pkg = XDocument.Parse(content);
+                            Dictionary<string, string> strings = new Dictionary<string, string>();
+
+                            string languageName = pkg.Root.Descendants("language").First().Value;
+
+                            foreach (XElement x in pkg.Root.Descendants("string"))
+                            {
+                                strings.Add(x.Attribute("name").Value, x.Value);
+                            }
+
+                            LanguageFile langFile = new LanguageFile(pkg, languageName, strings, file.FullName );
+                            langFile.IsDefaultLanguage = file.Name.Equals(DEFAULT_LANG);
+
+                            languages.Add(langFile);
                         }
-
-                        LanguageFile langFile = new LanguageFile(pkg, languageName, strings, file.FullName );
-                        langFile.IsDefaultLanguage = file.Name.Equals(DEFAULT_LANG);
-
-                        languages.Add(langFile);
                     }
+                    catch { }
                 }
 
                 return languages;

@@ -150,7 +150,7 @@ namespace TorkelViewer.Report
             barPlot.DefaultFontSize = 30;
             barPlot.LegendFontSize = 30;
           }
-          else if (  extras.NumberOfCellsInBvmBarDiagram > 30
+          else if (  extras.NumberOfCellsInBvmBarDiagram >= 30
                    && extras.NumberOfCellsInBvmBarDiagram < 40)
           {
             barPlot.DefaultFontSize = 20;
@@ -818,10 +818,10 @@ namespace TorkelViewer.Report
             Console.WriteLine("Measured capacity (" + measuredCapacity + ") or Nominal capacity (" + nominalCapacity + ") missing or in wrong format in XML-file.");
         }
 
-        if (!double.IsNaN(nominalCapacityInDouble))
+        if (!double.IsNaN(nominalCapacityInDouble) && nominalCapacityInDouble != 0)
         {
             // IEEE rate correction: measured / nominal capacity × 100. Example: 90 Ah measured
-            // against 100 Ah nominal gives 90.0%.
+            // against 100 Ah nominal gives 90.0%. A zero nominal capacity gives no value.
             double actualCapacityInPercent = (measuredCapacityInDouble / nominalCapacityInDouble) * 100;
             actualCapacityPercent = string.Format(CultureInfo.CurrentCulture, "{0:0.0}%", actualCapacityInPercent);
         }

@@ -2,6 +2,7 @@ using System;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Dalleno.Reporting.Reporting.ReportItems
 {
@@ -22,7 +23,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
         }
         
         /// <summary>
-        /// Private so instances are only built through BVMBuilder, which checks the value count
+        /// Private so instances are only built through BVMBuilder, which checks the values
         /// first.
         /// </summary>
         private BVMTable(Dictionary<string, string> values, Dictionary<string, string> language)
@@ -207,8 +208,9 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// </summary>
             public Dalleno.Reporting.Reporting.ReportItems.BVMTable Build()
             {
-                // Verify the correct amount of arguments.
-                if (builderValues.Count != 10)
+                // Verify that the float and end values, which Render draws, are all set.
+                if (!new[] { "floatMinCell", "floatMinValue", "floatMaxCell", "floatMaxValue", "floatAverage",
+                    "endMinCell", "endMinValue", "endMaxCell", "endMaxValue", "endAverage" }.All(builderValues.ContainsKey))
                 {
                     throw new InvalidOperationException("Not all values in the BVM table has been set.");
                 }
