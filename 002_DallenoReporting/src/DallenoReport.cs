@@ -190,9 +190,7 @@ namespace Dalleno.Reporting
             {
                 convPoints.Add(new Complex(pts.Item1, pts.Item2));
             }
-            if (title != null) customItems.Add(new TitleItem(title, FontManager.BIG_TITLE, false));
-            customItems.Add(new PlotItem(convPoints, type));
-            return this;
+            return AddPlot(title, convPoints, type);
         }
         /// <summary>
         /// Add a list of plotfigures to the report

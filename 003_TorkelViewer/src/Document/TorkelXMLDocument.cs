@@ -1062,25 +1062,25 @@ namespace TorkelViewer.Document
          if( Results.Element( "Temperature" ) != null && Results.Element( "Temperature" ).Value != string.Empty )
          {
             GuiXmlDocument.Temperature temp = new GuiXmlDocument.Temperature();
+            // A comma is turned into a point before the invariant parse, so "21,5" is read as 21.5.
+            double value = XmlConvert.ToDouble( Results.Element( "Temperature" ).Value.Replace( ",", "." ) );
             if( Results.Element( "Temperature" ).Attribute( "Unit" ) != null )
             {
                if( (GuiXmlDocument.TemperatureUnit)Enum.Parse( typeof( GuiXmlDocument.TemperatureUnit ), Results.Element( "Temperature" ).Attribute( "Unit" ).Value, true ) == GuiXmlDocument.TemperatureUnit.F )
                {
                   // A Fahrenheit reading is stored in Celsius, rounded to a whole degree. For
                   // example, 77 F gives 5/9 × 45 = 25 C.
-                  temp.Value = 5.0 / 9.0 * ( XmlConvert.ToDouble( Results.Element( "Temperature" ).Value.Replace( ",", "." ) ) - 32 );
+                  temp.Value = 5.0 / 9.0 * ( value - 32 );
                   temp.Value = Math.Round( temp.Value, 0 );
                }
                else
                {
-                  temp.Value = XmlConvert.ToDouble( Results.Element( "Temperature" ).Value.Replace( ",", "." ) );
+                  temp.Value = value;
                }
             }
             else
             {
-               // As with a unit, a comma is turned into a point before the invariant parse, so
-               // "21,5" is read as 21.5.
-               temp.Value = XmlConvert.ToDouble( Results.Element( "Temperature" ).Value.Replace( ",", "." ) );
+               temp.Value = value;
             }
             results.Temperature = temp;
          }
