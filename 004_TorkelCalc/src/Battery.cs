@@ -11,11 +11,9 @@ namespace TorkelCalc
 		protected int nCells;
 		protected double uCellStart;
 		protected double uCellEnd;
-		private double q;
-		private double s;
 
-		public double Ustart { get => q; private set => q = value; }
-		public double Uend { get => s; private set => s = value; }
+		public double Ustart { get; private set; }
+		public double Uend { get; private set; }
 
 		public Battery(double uStart, double uEnd)
 		{
