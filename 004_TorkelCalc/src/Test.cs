@@ -162,17 +162,14 @@ namespace TorkelCalc
 			// assortment alone.
 			reduceAssortment(assortment);
 			List<TorkelSet> current = new List<TorkelSet>();
-			TorkelSetTorkelTXL T;
-			TorkelSet tSet;
 			bool foundSet = false;
 			//Add all torkels 
-			foreach (TorkelSetTorkelTXL T2 in assortment.Torkels)
+			foreach (TorkelSetTorkelTXL T in assortment.Torkels)
 			{
-				T = T2;
 				//Input signal is assumed positive so that TORKEL is better of using TXL
 				if (T.isTorkel())
 				{
-					tSet = new TorkelSet();
+					TorkelSet tSet = new TorkelSet();
 					tSet.addTorkel(T);
 					tSet.updatePrice(owned, assortment);
 					current.Add(tSet);
@@ -206,12 +203,10 @@ namespace TorkelCalc
 					throw new SystemException("No reasonable configuration found (more than 20 units needed)");
 				}
 				List<TorkelSet> prev = new List<TorkelSet>(current);
-				foreach (TorkelSet T3 in current)
+				foreach (TorkelSet tSet in current)
 				{
-					tSet = T3;
-					foreach (TorkelSetTorkelTXL T2 in assortment.Torkels)
+					foreach (TorkelSetTorkelTXL T in assortment.Torkels)
 					{
-						T = T2;
 						TorkelSet tSetNew = new TorkelSet(tSet);
 						tSetNew.addTorkel(T);
 						tSetNew.updatePrice(owned, assortment);
@@ -246,12 +241,10 @@ namespace TorkelCalc
 			{
 				// Each round grows the sets of the round before, less the dominated ones.
 				List<TorkelSet> grown = new List<TorkelSet>();
-				foreach (TorkelSet T3 in current)
+				foreach (TorkelSet tSet in current)
 				{
-					tSet = T3;
-					foreach (TorkelSetTorkelTXL T2 in assortment.Torkels)
+					foreach (TorkelSetTorkelTXL T in assortment.Torkels)
 					{
-						T = T2;
 						TorkelSet tSetNew = new TorkelSet(tSet);
 						tSetNew.addTorkel(T);
 						tSetNew.updatePrice(owned, assortment);
@@ -297,12 +290,12 @@ namespace TorkelCalc
 		{
 			for (int i = 0; i < assortment.Torkels.Count; i++)
 			{
-				bool ru = true;
-				bool cu = false;
+				bool cannotReachUstart = true;
+				bool cannotReachUend = false;
 				TorkelSetTorkelTXL T = assortment.Torkels[i];
 				if (T.Umin > battery.Uend)
 				{
-					cu = true;
+					cannotReachUend = true;
 				}
 				if (T.isTorkel())
 				{
@@ -311,7 +304,7 @@ namespace TorkelCalc
 						T.setting = j;
 						if (T.getUmax(T.setting) >= battery.Ustart)
 						{
-							ru = false;
+							cannotReachUstart = false;
 							break;
 						}
 					}
@@ -325,7 +318,7 @@ namespace TorkelCalc
 						T.setting = j;
 						if (T.getUmax(T.setting) >= battery.Ustart)
 						{
-							ru = false;
+							cannotReachUstart = false;
 							if(maxIntercept < T.G[j])
                             {
 								maxIntercept = T.G[j];
@@ -335,7 +328,7 @@ namespace TorkelCalc
 					}
 					T.setting = maxInterceptIndex;
 				}
-				if (ru || cu)
+				if (cannotReachUstart || cannotReachUend)
 				{
 					assortment.removeTorkel(T);
 					i--;
