@@ -110,17 +110,15 @@ namespace TorkelCalc
 		public void updatePrice(TorkelSet own, TorkelSet assortment)
 		{
 			totalPrice = 0;
-			int counter, counter2;
+			int inSet, inOwned;
 
 			foreach (TorkelSetTorkelTXL T in assortment.Torkels)
 			{
-				counter = 0;
-				counter2 = 0;
-				counter = this.Torkels.Where(x => x.modelNr == T.modelNr).Count();
-				counter2 = own.Torkels.Where(x => x.modelNr == T.modelNr).Count();
-				if (counter > counter2)
+				inSet = this.Torkels.Where(x => x.modelNr == T.modelNr).Count();
+				inOwned = own.Torkels.Where(x => x.modelNr == T.modelNr).Count();
+				if (inSet > inOwned)
 				{
-					totalPrice = totalPrice + (counter - counter2) * T.Price;
+					totalPrice = totalPrice + (inSet - inOwned) * T.Price;
 				}
 			}
 		}
@@ -173,14 +171,12 @@ namespace TorkelCalc
 		/// </summary>
 		public bool setIsEqual(TorkelSet other, TorkelSet assortment)
 		{
-			int counter, counter2;
+			int inSet, inOther;
 			foreach (TorkelSetTorkelTXL T in assortment.Torkels)
 			{
-				counter = 0;
-				counter2 = 0;
-				counter = this.Torkels.Where(x => x.modelNr == T.modelNr).Count();
-				counter2 = other.Torkels.Where(x => x.modelNr == T.modelNr).Count();
-				if (counter != counter2)
+				inSet = this.Torkels.Where(x => x.modelNr == T.modelNr).Count();
+				inOther = other.Torkels.Where(x => x.modelNr == T.modelNr).Count();
+				if (inSet != inOther)
 				{
 					return false;
 				}
