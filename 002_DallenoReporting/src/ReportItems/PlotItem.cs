@@ -100,18 +100,16 @@ namespace Dalleno.Reporting.ReportItems
 
                 if (plotStyle == PlotStyle.SCATTER)
                 {
-                    foreach (PlotFigureData elm in series)
+                    foreach (PlotFigureData plotFigureData in series)
                     {
-                        PlotFigureData plotFigureData = elm;
                         ScatterSeries scatterSeries = new ScatterSeries()
                         {
                             MarkerType = MarkerType.Circle,
                             Title = plotFigureData.Title
                         };
 
-                        foreach (Complex pt in plotFigureData.Points)
+                        foreach (Complex point in plotFigureData.Points)
                         {
-                            Complex point = pt;
                             // Each complex number holds one point: the real part is X and the
                             // imaginary part is Y.
                             scatterSeries.Points.Add(new ScatterPoint(point.Real, point.Imaginary));
@@ -121,17 +119,15 @@ namespace Dalleno.Reporting.ReportItems
                 }
                 else if (plotStyle == PlotStyle.POLYGON)
                 {
-                    foreach (PlotFigureData elm in series)
+                    foreach (PlotFigureData plotFigureData in series)
                     {
-                        PlotFigureData plotFigureData = elm;
                         AreaSeries lineSeries = new AreaSeries()
                         {
                             Title = plotFigureData.Title
                         };
 
-                        foreach (Complex pt in plotFigureData.Points)
+                        foreach (Complex point in plotFigureData.Points)
                         {
-                            Complex point = pt;
                             lineSeries.Points.Add(new DataPoint(point.Real, point.Imaginary));
                         }
                         plotModel.Series.Add(lineSeries as DataPointSeries);
@@ -139,9 +135,8 @@ namespace Dalleno.Reporting.ReportItems
                 }
                 else if (plotStyle == PlotStyle.LINE)
                 {
-                    foreach (PlotFigureData elm in series)
+                    foreach (PlotFigureData plotFigureData in series)
                     {
-                        PlotFigureData plotFigureData = elm;
                         LineSeries series1 = new LineSeries()
                         {
                             Title = plotFigureData.Title,
@@ -152,9 +147,8 @@ namespace Dalleno.Reporting.ReportItems
                         if (plotFigure.PlotAxis != null) 
                             series1.YAxisKey = plotFigure.PlotAxis.Key;
 
-                        foreach (Complex pt in plotFigureData.Points)
+                        foreach (Complex point in plotFigureData.Points)
                         {
-                            Complex point = pt;
                             series1.Points.Add(new DataPoint(point.Real, point.Imaginary));
                         }
                         plotModel.Series.Add(series1);
