@@ -121,23 +121,23 @@ namespace Dalleno.Reporting.ReportItems
                 {
                     foreach (PlotFigureData plotFigureData in series)
                     {
-                        AreaSeries lineSeries = new AreaSeries()
+                        AreaSeries areaSeries = new AreaSeries()
                         {
                             Title = plotFigureData.Title
                         };
 
                         foreach (Complex point in plotFigureData.Points)
                         {
-                            lineSeries.Points.Add(new DataPoint(point.Real, point.Imaginary));
+                            areaSeries.Points.Add(new DataPoint(point.Real, point.Imaginary));
                         }
-                        plotModel.Series.Add(lineSeries as DataPointSeries);
+                        plotModel.Series.Add(areaSeries);
                     }
                 }
                 else if (plotStyle == PlotStyle.LINE)
                 {
                     foreach (PlotFigureData plotFigureData in series)
                     {
-                        LineSeries series1 = new LineSeries()
+                        LineSeries lineSeries = new LineSeries()
                         {
                             Title = plotFigureData.Title,
                             LineStyle = plotFigureData.IsDotted ? LineStyle.Dot : LineStyle.Solid,
@@ -145,13 +145,13 @@ namespace Dalleno.Reporting.ReportItems
                         };
 
                         if (plotFigure.PlotAxis != null) 
-                            series1.YAxisKey = plotFigure.PlotAxis.Key;
+                            lineSeries.YAxisKey = plotFigure.PlotAxis.Key;
 
                         foreach (Complex point in plotFigureData.Points)
                         {
-                            series1.Points.Add(new DataPoint(point.Real, point.Imaginary));
+                            lineSeries.Points.Add(new DataPoint(point.Real, point.Imaginary));
                         }
-                        plotModel.Series.Add(series1);
+                        plotModel.Series.Add(lineSeries);
                     }
                 }
             }
