@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Numerics;
-using iTextSharp.text.pdf;
 
 namespace Dalleno.Reporting
 {

@@ -14,7 +14,7 @@ namespace Dalleno.Reporting.ReportItems
         /// </summary>
         public Font Font
         {
-            get { return font; ; }
+            get { return font; }
             set { font = value; }
         }
 
