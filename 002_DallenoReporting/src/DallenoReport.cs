@@ -507,16 +507,16 @@ namespace Dalleno.Reporting
             logo.ScaleAbsoluteWidth(scaledWidth);
             logo.ScaleAbsoluteHeight(scaledHeight);
 
-            PdfPCell cell1 = new PdfPCell(dallenoImage);
-            cell1.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-            cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
-            cell1.Border = 0;
-            PdfPCell cell3 = new PdfPCell(logo);
-            cell3.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-            cell3.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
-            cell3.Border = 0;
-            table.AddCell(cell1);
-            table.AddCell(cell3);
+            PdfPCell dallenoCell = new PdfPCell(dallenoImage);
+            dallenoCell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
+            dallenoCell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
+            dallenoCell.Border = 0;
+            PdfPCell logoCell = new PdfPCell(logo);
+            logoCell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+            logoCell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
+            logoCell.Border = 0;
+            table.AddCell(dallenoCell);
+            table.AddCell(logoCell);
 
             document.Add(table);
         }
