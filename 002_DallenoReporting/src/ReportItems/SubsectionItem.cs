@@ -35,9 +35,9 @@ namespace Dalleno.Reporting.ReportItems
             Font regularFont = fontManager.GetFont(fontSize);
 
             PdfPTable table = new PdfPTable(2);
-            // Alignment 1 is iTextSharp's centre value; spanning both columns puts the heading
+            // The heading is centred; spanning both columns puts the heading
             // alone on the first row.
-            table.AddCell(new PdfPCell(new Phrase(this.title, regularFont)) { Colspan = 2, HorizontalAlignment = 1 });
+            table.AddCell(new PdfPCell(new Phrase(this.title, regularFont)) { Colspan = 2, HorizontalAlignment = Element.ALIGN_CENTER });
 
             foreach(Tuple<string, string> tuple in fields)
             {
