@@ -108,7 +108,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the language strings used by the table.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetLanguageStrings(Dictionary<string, string> language)
+            public BVMBuilder SetLanguageStrings(Dictionary<string, string> language)
             {
                 this.language = language;
                 return this;
@@ -117,7 +117,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the minimum floating voltage values.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetMinFloatValues(int floatMinCell, string floatMinValue)
+            public BVMBuilder SetMinFloatValues(int floatMinCell, string floatMinValue)
             {
                 // The cell number is stored as text so all table values share one string
                 // dictionary.
@@ -129,7 +129,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the maximum floating voltage values.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetMaxFloatValues(int floatMaxCell, string floatMaxValue)
+            public BVMBuilder SetMaxFloatValues(int floatMaxCell, string floatMaxValue)
             {
                 builderValues.Add("floatMaxCell", Convert.ToString(floatMaxCell));
                 builderValues.Add("floatMaxValue", floatMaxValue);
@@ -139,7 +139,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the floating voltage averages.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetFloatAverage(string floatAverage)
+            public BVMBuilder SetFloatAverage(string floatAverage)
             {
                 builderValues.Add("floatAverage", floatAverage);
                 return this;
@@ -148,7 +148,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the minimum open circuit voltage values.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetMinOpenValues(int openMinCell, string openMinValue)
+            public BVMBuilder SetMinOpenValues(int openMinCell, string openMinValue)
             {
                 builderValues.Add("openMinCell", Convert.ToString(openMinCell));
                 builderValues.Add("openMinValue", openMinValue);
@@ -158,7 +158,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the maximum open circuit voltage values.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetMaxOpenValues(int openMaxCell, string openMaxValue)
+            public BVMBuilder SetMaxOpenValues(int openMaxCell, string openMaxValue)
             {
                 builderValues.Add("openMaxCell", Convert.ToString(openMaxCell));
                 builderValues.Add("openMaxValue", openMaxValue);
@@ -168,7 +168,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the open circuit voltage averages.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetOpenAverage(string openAverage)
+            public BVMBuilder SetOpenAverage(string openAverage)
             {
                 builderValues.Add("openAverage", openAverage);
                 return this;
@@ -177,7 +177,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the minimum end voltage values.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetMinEndValues(int endMinCell, string endMinValue)
+            public BVMBuilder SetMinEndValues(int endMinCell, string endMinValue)
             {
                 builderValues.Add("endMinCell", Convert.ToString(endMinCell));
                 builderValues.Add("endMinValue", endMinValue);
@@ -187,7 +187,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the maximum end voltage values.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetMaxEndValues(int endMaxCell, string endMaxValue)
+            public BVMBuilder SetMaxEndValues(int endMaxCell, string endMaxValue)
             {
                 builderValues.Add("endMaxCell", Convert.ToString(endMaxCell));
                 builderValues.Add("endMaxValue", endMaxValue);
@@ -197,7 +197,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Sets the end voltage averages.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable.BVMBuilder SetEndAverage(string endAverage)
+            public BVMBuilder SetEndAverage(string endAverage)
             {
                 builderValues.Add("endAverage", endAverage);
                 return this;
@@ -206,7 +206,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             /// <summary>
             /// Initializes a BVM table using the values from the builder.
             /// </summary>
-            public Dalleno.Reporting.Reporting.ReportItems.BVMTable Build()
+            public BVMTable Build()
             {
                 // Verify that the float and end values, which Render draws, are all set.
                 if (!new[] { "floatMinCell", "floatMinValue", "floatMaxCell", "floatMaxValue", "floatAverage",
