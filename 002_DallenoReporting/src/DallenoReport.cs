@@ -129,7 +129,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a System.Numerics.Complex</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(List<Complex> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(List<Complex> points, PlotStyle type)
         {
             customItems.Add(new PlotItem(points, type));
             return this;
@@ -145,7 +145,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a System.Numerics.Complex</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(string title, List<Complex> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(string title, List<Complex> points, PlotStyle type)
         {
             if (title != null) customItems.Add(new TitleItem(title, FontManager.BIG_TITLE, false));
             customItems.Add(new PlotItem(points, type));
@@ -157,7 +157,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a Tuple-double.</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(List<Tuple<double, double>> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(List<Tuple<double, double>> points, PlotStyle type)
         {
             // The title passed on is null, so the called overload adds no title.
             return AddPlot(null, points, type);
@@ -179,7 +179,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a Tuple-double.</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(string title, List<Tuple<double, double>> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(string title, List<Tuple<double, double>> points, PlotStyle type)
         {
             //Change type.
             List<Complex> convPoints = new List<Complex>();

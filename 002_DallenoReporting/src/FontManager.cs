@@ -41,7 +41,7 @@ namespace Dalleno.Reporting
         /// TITLE, SUB, SUBSUB and Smaller map to their own sizes (18, 12, 10 and 8 point bold); any
         /// other value falls through to the 18 point title font.
         /// </summary>
-        public iTextSharp.text.Font GetFont(FontSize fontSize)
+        public Font GetFont(FontSize fontSize)
         {
             if(fontSize == FontSize.TITLE)
                 return BIG_TITLE;

@@ -5,10 +5,10 @@ namespace Dalleno.Reporting
 {
     class PdfHelper : PdfPageEventHelper
     {
-        private iTextSharp.text.Font smallFont;
+        private Font smallFont;
         private string pageHeaderText;
 
-        public PdfHelper(iTextSharp.text.Font smallFont, string pageHeaderText)
+        public PdfHelper(Font smallFont, string pageHeaderText)
         {
             this.smallFont = smallFont;
             this.pageHeaderText = pageHeaderText;

@@ -68,7 +68,7 @@ namespace Dalleno.Reporting.ReportItems
                 table.AddCell(new PdfPCell(new Phrase(title, FontManager.SMALL_TITLE))
                 {
                     Colspan = dataTable[0].Length,
-                    BackgroundColor = iTextSharp.text.BaseColor.White,
+                    BackgroundColor = BaseColor.White,
                     Padding = 3f,
                     HorizontalAlignment = PdfPCell.ALIGN_LEFT
                 });

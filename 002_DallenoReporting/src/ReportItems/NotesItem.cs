@@ -40,7 +40,7 @@ namespace Dalleno.Reporting.ReportItems
             {
                 Padding = 3f,
                 HorizontalAlignment = PdfPCell.ALIGN_LEFT,
-                BackgroundColor = iTextSharp.text.BaseColor.White
+                BackgroundColor = BaseColor.White
             });
 
             table.AddCell(new PdfPCell(new Phrase(text, FontManager.TEXT))

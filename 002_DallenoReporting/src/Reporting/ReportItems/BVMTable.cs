@@ -44,7 +44,7 @@ namespace Dalleno.Reporting.Reporting.ReportItems
             {
                 Padding = 3f,
                 Colspan = 6,
-                BackgroundColor = iTextSharp.text.BaseColor.White,
+                BackgroundColor = BaseColor.White,
                 HorizontalAlignment = PdfPCell.ALIGN_LEFT
             });
 
