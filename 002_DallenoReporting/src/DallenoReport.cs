@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Numerics;
-using iTextSharp.text.pdf;
 
 namespace Dalleno.Reporting
 {
@@ -130,7 +129,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a System.Numerics.Complex</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(List<Complex> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(List<Complex> points, PlotStyle type)
         {
             customItems.Add(new PlotItem(points, type));
             return this;
@@ -146,7 +145,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a System.Numerics.Complex</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(string title, List<Complex> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(string title, List<Complex> points, PlotStyle type)
         {
             if (title != null) customItems.Add(new TitleItem(title, FontManager.BIG_TITLE, false));
             customItems.Add(new PlotItem(points, type));
@@ -158,7 +157,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a Tuple-double.</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(List<Tuple<double, double>> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(List<Tuple<double, double>> points, PlotStyle type)
         {
             // The title passed on is null, so the called overload adds no title.
             return AddPlot(null, points, type);
@@ -180,7 +179,7 @@ namespace Dalleno.Reporting
         /// <param name="points">Points in a Tuple-double.</param>
         /// <param name="type">Choose between primary or secondary</param>
         /// <returns></returns>
-        public DallenoReport AddPlot(string title, List<Tuple<double, double>> points, Enumeration.PlotStyle type)
+        public DallenoReport AddPlot(string title, List<Tuple<double, double>> points, PlotStyle type)
         {
             //Change type.
             List<Complex> convPoints = new List<Complex>();
@@ -508,16 +507,16 @@ namespace Dalleno.Reporting
             logo.ScaleAbsoluteWidth(scaledWidth);
             logo.ScaleAbsoluteHeight(scaledHeight);
 
-            PdfPCell cell1 = new PdfPCell(dallenoImage);
-            cell1.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-            cell1.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
-            cell1.Border = 0;
-            PdfPCell cell3 = new PdfPCell(logo);
-            cell3.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-            cell3.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
-            cell3.Border = 0;
-            table.AddCell(cell1);
-            table.AddCell(cell3);
+            PdfPCell dallenoCell = new PdfPCell(dallenoImage);
+            dallenoCell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
+            dallenoCell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
+            dallenoCell.Border = 0;
+            PdfPCell logoCell = new PdfPCell(logo);
+            logoCell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
+            logoCell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
+            logoCell.Border = 0;
+            table.AddCell(dallenoCell);
+            table.AddCell(logoCell);
 
             document.Add(table);
         }

@@ -100,18 +100,16 @@ namespace Dalleno.Reporting.ReportItems
 
                 if (plotStyle == PlotStyle.SCATTER)
                 {
-                    foreach (PlotFigureData elm in series)
+                    foreach (PlotFigureData plotFigureData in series)
                     {
-                        PlotFigureData plotFigureData = elm;
                         ScatterSeries scatterSeries = new ScatterSeries()
                         {
                             MarkerType = MarkerType.Circle,
                             Title = plotFigureData.Title
                         };
 
-                        foreach (Complex pt in plotFigureData.Points)
+                        foreach (Complex point in plotFigureData.Points)
                         {
-                            Complex point = pt;
                             // Each complex number holds one point: the real part is X and the
                             // imaginary part is Y.
                             scatterSeries.Points.Add(new ScatterPoint(point.Real, point.Imaginary));
@@ -121,28 +119,25 @@ namespace Dalleno.Reporting.ReportItems
                 }
                 else if (plotStyle == PlotStyle.POLYGON)
                 {
-                    foreach (PlotFigureData elm in series)
+                    foreach (PlotFigureData plotFigureData in series)
                     {
-                        PlotFigureData plotFigureData = elm;
-                        AreaSeries lineSeries = new AreaSeries()
+                        AreaSeries areaSeries = new AreaSeries()
                         {
                             Title = plotFigureData.Title
                         };
 
-                        foreach (Complex pt in plotFigureData.Points)
+                        foreach (Complex point in plotFigureData.Points)
                         {
-                            Complex point = pt;
-                            lineSeries.Points.Add(new DataPoint(point.Real, point.Imaginary));
+                            areaSeries.Points.Add(new DataPoint(point.Real, point.Imaginary));
                         }
-                        plotModel.Series.Add(lineSeries as DataPointSeries);
+                        plotModel.Series.Add(areaSeries);
                     }
                 }
                 else if (plotStyle == PlotStyle.LINE)
                 {
-                    foreach (PlotFigureData elm in series)
+                    foreach (PlotFigureData plotFigureData in series)
                     {
-                        PlotFigureData plotFigureData = elm;
-                        LineSeries series1 = new LineSeries()
+                        LineSeries lineSeries = new LineSeries()
                         {
                             Title = plotFigureData.Title,
                             LineStyle = plotFigureData.IsDotted ? LineStyle.Dot : LineStyle.Solid,
@@ -150,14 +145,13 @@ namespace Dalleno.Reporting.ReportItems
                         };
 
                         if (plotFigure.PlotAxis != null) 
-                            series1.YAxisKey = plotFigure.PlotAxis.Key;
+                            lineSeries.YAxisKey = plotFigure.PlotAxis.Key;
 
-                        foreach (Complex pt in plotFigureData.Points)
+                        foreach (Complex point in plotFigureData.Points)
                         {
-                            Complex point = pt;
-                            series1.Points.Add(new DataPoint(point.Real, point.Imaginary));
+                            lineSeries.Points.Add(new DataPoint(point.Real, point.Imaginary));
                         }
-                        plotModel.Series.Add(series1);
+                        plotModel.Series.Add(lineSeries);
                     }
                 }
             }
