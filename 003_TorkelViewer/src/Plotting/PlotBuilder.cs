@@ -130,24 +130,24 @@ namespace TorkelViewer.Plotting
             floatCellValues = floatCellValues.Skip(start).Take(count).ToList();
             openCellValues = openCellValues.Skip(start).Take(count).ToList();
 
-            string lpol = "";
-            string rpol = "";
+            string leftPolarity = "";
+            string rightPolarity = "";
             // CellNumberingFromPlus is a nullable bool. An unknown polarity writes a blank on both
             // ends instead of a sign.
             if (document.CellNumberingFromPlus == true)
             {
-                lpol = "(+)";
-                rpol = "(-)";
+                leftPolarity = "(+)";
+                rightPolarity = "(-)";
             }
             else if (document.CellNumberingFromPlus == false)
             {
-                lpol = "(-)";
-                rpol = "(+)";
+                leftPolarity = "(-)";
+                rightPolarity = "(+)";
             }
             else if (document.CellNumberingFromPlus == null)
             {
-                lpol = " ";
-                rpol = " ";
+                leftPolarity = " ";
+                rightPolarity = " ";
             }
 
             // This extra bottom axis exists only for its title. The spaces push the left and right
@@ -162,9 +162,9 @@ namespace TorkelViewer.Plotting
                 PositionTier = 0,
                 Key = "polarity_axis",
                 PositionAtZeroCrossing = false,
-                Title = $"{lpol}" +
+                Title = $"{leftPolarity}" +
                     $"                                                                                                                     " +
-                    $"{rpol}",
+                    $"{rightPolarity}",
                 TextColor = OxyColors.Transparent
             });
 
@@ -288,43 +288,43 @@ namespace TorkelViewer.Plotting
         /// </summary>
         public List<PlotModel> BuildBVMPlots(ITorkelDocument doc, int cellsPerDiagram)
         {
-            var series = new List<string>();
-            var series_Points = new List<List<DataPoint>>();
+            var seriesNames = new List<string>();
+            var seriesPoints = new List<List<DataPoint>>();
 
             int cell = 1;
-            var cell_series = doc.CellVoltageSeries(cell);
-            for (int i = (int)cell; i <= (int)doc.ActualNumberOfCells; i++)
+            var cellSeries = doc.CellVoltageSeries(cell);
+            for (int i = cell; i <= doc.ActualNumberOfCells; i++)
             {
-                if (cell_series != null)
+                if (cellSeries != null)
                 {
                     var name = string.Format(languageManager.GetString(LanguageId.report_bvm_cell), cell);
                     // Sample minutes are turned into TimeSpanAxis units so the points match the
                     // h:mm axis.
-                    var sample = cell_series.Select(s => new DataPoint(TimeSpanAxis.ToDouble(TimeSpan.FromMinutes(s.Minutes)), s.Value)).ToList();
-                    series.Add(name);
-                    series_Points.Add(sample);
+                    var points = cellSeries.Select(s => new DataPoint(TimeSpanAxis.ToDouble(TimeSpan.FromMinutes(s.Minutes)), s.Value)).ToList();
+                    seriesNames.Add(name);
+                    seriesPoints.Add(points);
                     cell++;
-                    cell_series = doc.CellVoltageSeries(cell);
+                    cellSeries = doc.CellVoltageSeries(cell);
                 }
                 else
                 {
-                    series.Add(string.Format(languageManager.GetString(LanguageId.report_bvm_cell), cell));
-                    series_Points.Add(new List<DataPoint>());
+                    seriesNames.Add(string.Format(languageManager.GetString(LanguageId.report_bvm_cell), cell));
+                    seriesPoints.Add(new List<DataPoint>());
                     cell++;
-                    cell_series = doc.CellVoltageSeries(cell);
+                    cellSeries = doc.CellVoltageSeries(cell);
                 }
             }
 
             var plotModels = new List<PlotModel>();
             // Each pass takes the next block and then removes it from both lists. The names and
             // the points must be removed together to keep the pairing.
-            while (series.Count > 0)
+            while (seriesNames.Count > 0)
             {
-                var localSeries = series.Take(cellsPerDiagram).ToList();
-                var localSeries_Points = series_Points.Take(cellsPerDiagram).ToList();
+                var blockNames = seriesNames.Take(cellsPerDiagram).ToList();
+                var blockPoints = seriesPoints.Take(cellsPerDiagram).ToList();
                 var plotModel = new PlotModel
                 {
-                    Title = localSeries.First() + " - " + localSeries.Last(),
+                    Title = blockNames.First() + " - " + blockNames.Last(),
                     LegendFontSize = 30,
                     TitleFontSize = 30
                 };
@@ -344,19 +344,19 @@ namespace TorkelViewer.Plotting
                     StringFormat = "h:mm"
                 });
 
-                for (int i = 0; i < localSeries.Count; i++)
+                for (int i = 0; i < blockNames.Count; i++)
                 {
-                    var series_Point = new LineSeries()
+                    var lineSeries = new LineSeries()
                     {
                         FontSize = 30,
-                        Title = localSeries[i]
+                        Title = blockNames[i]
                     };
-                    series_Point.Points.AddRange(localSeries_Points[i]);
-                    plotModel.Series.Add(series_Point);
+                    lineSeries.Points.AddRange(blockPoints[i]);
+                    plotModel.Series.Add(lineSeries);
                 }
                 // Math.Min lets the last, shorter block be removed without going out of range.
-                series.RemoveRange(0, Math.Min(cellsPerDiagram, series.Count));
-                series_Points.RemoveRange(0, Math.Min(cellsPerDiagram, series_Points.Count));
+                seriesNames.RemoveRange(0, Math.Min(cellsPerDiagram, seriesNames.Count));
+                seriesPoints.RemoveRange(0, Math.Min(cellsPerDiagram, seriesPoints.Count));
                 plotModels.Add(plotModel);
             }
             return plotModels;
@@ -367,24 +367,24 @@ namespace TorkelViewer.Plotting
         /// already flagged. Stop is checked last, so a value at or below both limits takes the stop
         /// color. A limit that is disabled or does not parse leaves the normal color.
         /// </summary>
-        OxyColor GetBarColor(double x, ITorkelDocument document)
+        OxyColor GetBarColor(double voltage, ITorkelDocument document)
         {
-            OxyColor Color = TorkelColors.AsOxyColor(TorkelColors.EndNormal);
+            OxyColor color = TorkelColors.AsOxyColor(TorkelColors.EndNormal);
 
             double warning = 0;
             double stop = 0;
             bool has_warning = document.HasCellVoltageWarning && double.TryParse(document.CellVoltageWarningLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out warning);
             bool has_stop = document.HasCellVoltageStop && double.TryParse(document.CellVoltageStopLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out stop);
 
-            if (has_warning && x <= warning)
+            if (has_warning && voltage <= warning)
             {
-                Color = TorkelColors.AsOxyColor(TorkelColors.EndWarning);
+                color = TorkelColors.AsOxyColor(TorkelColors.EndWarning);
             }
-            if (has_stop && x <= stop)
+            if (has_stop && voltage <= stop)
             {
-                Color = TorkelColors.AsOxyColor(TorkelColors.EndStop);
+                color = TorkelColors.AsOxyColor(TorkelColors.EndStop);
             }
-            return Color;
+            return color;
         }
 
         /// <summary>
@@ -633,16 +633,16 @@ namespace TorkelViewer.Plotting
             double warningLimitCapacity = 0;
             double stopLimitCapacity = 0;
 
-            bool hasStart = document.HasVoltageWarning && double.TryParse(document.VoltageWarningLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out warningLimitVoltage);
-            bool hasStop = document.HasVoltageStop && double.TryParse(document.VoltageStopLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out stopLimitVoltage);
-            bool hasStart2 = document.HasCapacityWarning && double.TryParse(document.CapacityWarningLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out warningLimitCapacity);
-            bool hasStop2 = document.HasCapacityStop && double.TryParse(document.CapacityStopLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out stopLimitCapacity);
+            bool hasVoltageWarning = document.HasVoltageWarning && double.TryParse(document.VoltageWarningLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out warningLimitVoltage);
+            bool hasVoltageStop = document.HasVoltageStop && double.TryParse(document.VoltageStopLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out stopLimitVoltage);
+            bool hasCapacityWarning = document.HasCapacityWarning && double.TryParse(document.CapacityWarningLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out warningLimitCapacity);
+            bool hasCapacityStop = document.HasCapacityStop && double.TryParse(document.CapacityStopLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out stopLimitCapacity);
 
             // Limit lines need the readings. The lines span from the first to the last minute of
             // the matching series, and Min or Max would throw on an empty sequence.
             if (document.VoltageTimeSeries.Count > 0)
             {
-                if (hasStart)
+                if (hasVoltageWarning)
                 {
                     warningVoltage.Points.AddRange(new List<DataPoint> { new DataPoint(
                     TimeSpanAxis.ToDouble(TimeSpan.FromMinutes(document.VoltageTimeSeries.Select(x => x.Minutes).Min())), warningLimitVoltage),
@@ -650,7 +650,7 @@ namespace TorkelViewer.Plotting
                     plotModel.Series.Add(warningVoltage);
                 }
 
-                if (hasStop)
+                if (hasVoltageStop)
                 {
                     stopVoltage.Points.AddRange(new List<DataPoint> { new DataPoint(
                     TimeSpanAxis.ToDouble(TimeSpan.FromMinutes(document.VoltageTimeSeries.Select(x => x.Minutes).Min())), stopLimitVoltage),
@@ -663,7 +663,7 @@ namespace TorkelViewer.Plotting
             // since the two can cover different times.
             if (document.CapacityTimeSeries.Count > 0)
             {
-                if (hasStart2)
+                if (hasCapacityWarning)
                 {
                     warningCapacity.Points.AddRange(new List<DataPoint> { new DataPoint(
                     TimeSpanAxis.ToDouble(TimeSpan.FromMinutes(document.CapacityTimeSeries.Select(x => x.Minutes).Min())), warningLimitCapacity),
@@ -671,7 +671,7 @@ namespace TorkelViewer.Plotting
                     plotModel.Series.Add(warningCapacity);
                 }
 
-                if (hasStop2)
+                if (hasCapacityStop)
                 {
                     stopCapacity.Points.AddRange(new List<DataPoint> { new DataPoint(
                     TimeSpanAxis.ToDouble(TimeSpan.FromMinutes(document.CapacityTimeSeries.Select(x => x.Minutes).Min())), stopLimitCapacity),
