@@ -21,13 +21,13 @@ namespace TorkelViewer.Report
   {
     private const string NoValue = "---";
     private ITorkelDocument doc;
-    private ITorkelDocument charDoc;
+    private ITorkelDocument chargeDoc;
     private LanguageManager lm;
 
     public TorkelReport(ITorkelDocument document, ITorkelDocument chargeDocument, LanguageManager languageManager)
     {
       doc = document;
-      charDoc = chargeDocument;
+      chargeDoc = chargeDocument;
       lm = languageManager;
     }
 
@@ -103,7 +103,7 @@ namespace TorkelViewer.Report
 
         // The attached charge test is only added when a second document was supplied. It comes
         // after the comments, so it forms a trailing section of the discharge report.
-        if (charDoc != null)
+        if (chargeDoc != null)
         {
           AddChargeData(extras, report);
         }
@@ -141,9 +141,9 @@ namespace TorkelViewer.Report
         CellLabel.Style style = CellLabel.SelectLabelStyle(Math.Min(doc.ActualNumberOfCells, extras.NumberOfCellsInBvmBarDiagram));
         // Cells are split into chunks of the configured size. Example: 50 cells in chunks of 20
         // give diagrams starting at 0, 20 and 40, titled 1–20, 21–40 and 41–50.
-        for (int s = 0; s < doc.ActualNumberOfCells; s += extras.NumberOfCellsInBvmBarDiagram)
+        for (int start = 0; start < doc.ActualNumberOfCells; start += extras.NumberOfCellsInBvmBarDiagram)
         {
-          var barPlot = bvmPlotBuilder.BuildVoltageBarModel(new PlotBuilderTags(), doc, style, s, extras.NumberOfCellsInBvmBarDiagram);
+          var barPlot = bvmPlotBuilder.BuildVoltageBarModel(new PlotBuilderTags(), doc, style, start, extras.NumberOfCellsInBvmBarDiagram);
           // Increase text size in bar diagram.
           if (extras.NumberOfCellsInBvmBarDiagram < 30)
           {
@@ -163,7 +163,7 @@ namespace TorkelViewer.Report
           }
           // The end number is clipped with Math.Min so the last, shorter chunk shows its real
           // final cell.
-          barPlot.Title =   String.Format(lm.GetString(LanguageId.report_bvm_cell), (int)(s + 1)) + " - " + String.Format(lm.GetString(LanguageId.report_bvm_cell), (int)(s + Math.Min(extras.NumberOfCellsInBvmBarDiagram, doc.ActualNumberOfCells - s)));
+          barPlot.Title =   String.Format(lm.GetString(LanguageId.report_bvm_cell), start + 1) + " - " + String.Format(lm.GetString(LanguageId.report_bvm_cell), start + Math.Min(extras.NumberOfCellsInBvmBarDiagram, doc.ActualNumberOfCells - start));
           barPlot.TitleFontSize = 30;
           report.AddPlot(barPlot);
         }
@@ -188,9 +188,9 @@ namespace TorkelViewer.Report
           var barPlot = bvmPlotBuilder.BuildVoltageBarModel(new PlotBuilderTags(), doc, style, start, end);
           barPlot.DefaultFontSize = 30;
           barPlot.LegendFontSize = 30;
-          barPlot.Title =   String.Format(lm.GetString(LanguageId.report_bvm_cell), (int)(start + 1)) 
+          barPlot.Title =   String.Format(lm.GetString(LanguageId.report_bvm_cell), start + 1) 
                           + " - " 
-                          + String.Format(lm.GetString(LanguageId.report_bvm_cell), (int)(start + Math.Min(end, end - start)));
+                          + String.Format(lm.GetString(LanguageId.report_bvm_cell), start + Math.Min(end, end - start));
           barPlot.TitleFontSize = 30;
           report.AddPlot(barPlot);
         }
@@ -323,9 +323,8 @@ namespace TorkelViewer.Report
           || extras.RenderCapacityLimits 
           || extras.RenderVoltageLimits)
       {
-        PlotModel batteryReadingsPlot = null;
         var plotBuilder = new PlotBuilder(lm);
-        batteryReadingsPlot = plotBuilder.BuildReadingsModel(extras, new PlotBuilderTags(), doc);
+        PlotModel batteryReadingsPlot = plotBuilder.BuildReadingsModel(extras, new PlotBuilderTags(), doc);
         batteryReadingsPlot.DefaultFontSize = 30;
         batteryReadingsPlot.LegendFontSize = 30;
         batteryReadingsPlot.Title = lm.GetString(LanguageId.plot_readings_graph);
@@ -464,9 +463,9 @@ namespace TorkelViewer.Report
 
         // These fixed quarter points feed only the time header; the values themselves come from
         // GetValueFromPercentage.
-        TimeSpan time25P2 = new TimeSpan((long)(.25f * duration.Ticks));
-        TimeSpan time50P2 = new TimeSpan((long)(.50f * duration.Ticks));
-        TimeSpan time75P2 = new TimeSpan((long)(.75f * duration.Ticks));
+        TimeSpan time25Percent = new TimeSpan((long)(.25f * duration.Ticks));
+        TimeSpan time50Percent = new TimeSpan((long)(.50f * duration.Ticks));
+        TimeSpan time75Percent = new TimeSpan((long)(.75f * duration.Ticks));
 
         if (extras.showUserDefinedTimeStamps)
         {
@@ -476,7 +475,7 @@ namespace TorkelViewer.Report
         }
         else
         {
-          rows.Add(new[] { lm.GetString(LanguageId.report_time), lm.GetString(LanguageId.report_25_percent) + "\n" + time25P2.ToString("hh\\:mm\\:ss"), lm.GetString(LanguageId.report_50_percent) + "\n" + time50P2.ToString("hh\\:mm\\:ss"), lm.GetString(LanguageId.report_75_percent) + "\n" + time75P2.ToString("hh\\:mm\\:ss"), lm.GetString(LanguageId.report_100_percent) + "\n" + duration.ToString("hh\\:mm\\:ss"), CalculateLastPercentageLabel(), lm.GetString(LanguageId.report_min), lm.GetString(LanguageId.report_max) });
+          rows.Add(new[] { lm.GetString(LanguageId.report_time), lm.GetString(LanguageId.report_25_percent) + "\n" + time25Percent.ToString("hh\\:mm\\:ss"), lm.GetString(LanguageId.report_50_percent) + "\n" + time50Percent.ToString("hh\\:mm\\:ss"), lm.GetString(LanguageId.report_75_percent) + "\n" + time75Percent.ToString("hh\\:mm\\:ss"), lm.GetString(LanguageId.report_100_percent) + "\n" + duration.ToString("hh\\:mm\\:ss"), CalculateLastPercentageLabel(), lm.GetString(LanguageId.report_min), lm.GetString(LanguageId.report_max) });
         }
 
         // Rows are added only for non-empty series, because Min and Max throw on an empty
@@ -1230,30 +1229,30 @@ namespace TorkelViewer.Report
 
       report.AddSubTitle(lm.GetString(LanguageId.report_charge_test_title), true);
 
-      AddBatteryChargeResults(report, charDoc);
-      AddChargeGraph(report, charDoc);
+      AddBatteryChargeResults(report, chargeDoc);
+      AddChargeGraph(report, chargeDoc);
       if (extras.ShowChargeBVMSummary)
       {
-        AddBVMChargeSummary(extras, report, charDoc);
+        AddBVMChargeSummary(extras, report, chargeDoc);
       }
 
       if (extras.ShowChargeBVMCellVoltages)
       {
         PlotBuilder bvmPlotBuilder = new PlotBuilder(lm);
-        bvmPlotBuilder.BuildBVMPlots(charDoc, extras.NumberOfCellsInBvmDiagram).ForEach(x => report.AddPlot(x));
+        bvmPlotBuilder.BuildBVMPlots(chargeDoc, extras.NumberOfCellsInBvmDiagram).ForEach(x => report.AddPlot(x));
       }
 
       // Charge bars use the same chunking as the discharge bars but always use text size 30.
-      if (extras.ShowChargeBVMVoltageBars && charDoc.FloatCellVoltages.Count > 0 && charDoc.OpenCellVoltages.Count > 0 && charDoc.EndCellVoltages.Count > 0)
+      if (extras.ShowChargeBVMVoltageBars && chargeDoc.FloatCellVoltages.Count > 0 && chargeDoc.OpenCellVoltages.Count > 0 && chargeDoc.EndCellVoltages.Count > 0)
       {
         PlotBuilder bvmPlotBuilder = new PlotBuilder(lm);
-        CellLabel.Style style = CellLabel.SelectLabelStyle(Math.Min(charDoc.ActualNumberOfCells, extras.NumberOfCellsInBvmBarDiagram));
-        for (int s = 0; s < charDoc.ActualNumberOfCells; s += extras.NumberOfCellsInBvmBarDiagram)
+        CellLabel.Style style = CellLabel.SelectLabelStyle(Math.Min(chargeDoc.ActualNumberOfCells, extras.NumberOfCellsInBvmBarDiagram));
+        for (int start = 0; start < chargeDoc.ActualNumberOfCells; start += extras.NumberOfCellsInBvmBarDiagram)
         {
-          var barPlot = bvmPlotBuilder.BuildVoltageBarModel(new PlotBuilderTags(), charDoc, style, s, extras.NumberOfCellsInBvmBarDiagram);
+          var barPlot = bvmPlotBuilder.BuildVoltageBarModel(new PlotBuilderTags(), chargeDoc, style, start, extras.NumberOfCellsInBvmBarDiagram);
           barPlot.DefaultFontSize = 30;
           barPlot.LegendFontSize = 30;
-          barPlot.Title =  string.Format(lm.GetString(LanguageId.report_bvm_cell), (int)(s + 1)) + " - " + string.Format(lm.GetString(LanguageId.report_bvm_cell), (int)(s + Math.Min(extras.NumberOfCellsInBvmBarDiagram, charDoc.ActualNumberOfCells - s)));
+          barPlot.Title =  string.Format(lm.GetString(LanguageId.report_bvm_cell), start + 1) + " - " + string.Format(lm.GetString(LanguageId.report_bvm_cell), start + Math.Min(extras.NumberOfCellsInBvmBarDiagram, chargeDoc.ActualNumberOfCells - start));
           barPlot.TitleFontSize = 30;
           report.AddPlot(barPlot);
         }
@@ -1284,11 +1283,10 @@ namespace TorkelViewer.Report
 
     private void AddChargeGraph(DallenoReport report, ITorkelDocument document)
     {
-      PlotModel batteryReadingsPlot = null;
       var plotBuilder = new PlotBuilder(lm);
       // A fresh extras object with only voltage enabled restricts the charge graph to the voltage
       // series.
-      batteryReadingsPlot = plotBuilder.BuildReadingsModel(new TorkelReportExtras() { RenderBatteryVoltage = true }, new PlotBuilderTags(), document);
+      PlotModel batteryReadingsPlot = plotBuilder.BuildReadingsModel(new TorkelReportExtras() { RenderBatteryVoltage = true }, new PlotBuilderTags(), document);
       batteryReadingsPlot.DefaultFontSize = 30;
       batteryReadingsPlot.LegendFontSize = 30;
       batteryReadingsPlot.Title = lm.GetString(LanguageId.plot_readings_graph);
@@ -1307,7 +1305,7 @@ namespace TorkelViewer.Report
       report.AddPlot(batteryReadingsPlot);
     }
 
-    private void AddBVMChargeSummary(TorkelReportExtras extras, DallenoReport report, ITorkelDocument charDoc)
+    private void AddBVMChargeSummary(TorkelReportExtras extras, DallenoReport report, ITorkelDocument chargeDoc)
     {
       // This runs when either the discharge or the charge summary flag is set.
       if (!extras.ShowBVMSummary && !extras.ShowChargeBVMSummary)
@@ -1328,15 +1326,15 @@ namespace TorkelViewer.Report
           var rows = new List<string[]>();
 
           int cellIndex = 1;
-          List<TorkelSample> series = charDoc.CellVoltageSeries(cellIndex);
+          List<TorkelSample> series = chargeDoc.CellVoltageSeries(cellIndex);
           var lastCellSamples = new List<TorkelSample>();
 
           // Use duration plus time in pause.
-          TimeSpan actualTime = charDoc.DischargeTime.Add(charDoc.PauseTime);
+          TimeSpan actualTime = chargeDoc.DischargeTime.Add(chargeDoc.PauseTime);
 
-          for (cellIndex = 1; cellIndex <= (int)charDoc.ActualNumberOfCells; cellIndex++)
+          for (cellIndex = 1; cellIndex <= chargeDoc.ActualNumberOfCells; cellIndex++)
           {
-              series = charDoc.CellVoltageSeries(cellIndex);
+              series = chargeDoc.CellVoltageSeries(cellIndex);
               if (series != null)
               {
                   TorkelSample cellSample = Calculator.GetLastMeasurement(series, actualTime);
