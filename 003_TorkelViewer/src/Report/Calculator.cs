@@ -29,25 +29,24 @@ namespace TorkelViewer.Report
         /// </summary>
         public static TorkelSample GetLastMeasurement(List<TorkelSample> samples, TimeSpan endTime)
         {
-            TorkelSample r = new TorkelSample(0, 0);        
+            TorkelSample lastSample = new TorkelSample(0, 0);        
 
             for (int i = 0; i < samples.Count; i++) {
                 var time = TimeSpan.FromMilliseconds(samples[i].Time);
                 if (time >= TimeSpan.FromSeconds(0) && time <= endTime) {
-                    r = samples[i];
+                    lastSample = samples[i];
                 } else if (time >= endTime) {
                     break;
                 }
             }
-            return r;
+            return lastSample;
         }
 
         public static double GetPercentageFromValue(TorkelSample torkelSample, TimeSpan anchorTime)
         {
             // For example, a sample at 5,400,000 ms with a 3 h anchor gives 50. A zero anchor
             // gives infinity or NaN.
-            var percentage = 100 * (torkelSample.Time / anchorTime.TotalMilliseconds);
-            return percentage;
+            return 100 * (torkelSample.Time / anchorTime.TotalMilliseconds);
         }
 
         public static string Round3(double value)
@@ -97,7 +96,7 @@ namespace TorkelViewer.Report
         {
             int previousSampleIndex = 0;
             int lowestIndex = 0;
-            int timeWanted = (int)((percentage / (double)100) * (double)duration.TotalMilliseconds);
+            int timeWanted = (int)((percentage / (double)100) * duration.TotalMilliseconds);
             if (timeWanted > testTimeLimit)  { return string.Empty; }           
 
             for (int i = 0; i < samples.Count; i++)
@@ -125,8 +124,7 @@ namespace TorkelViewer.Report
         {
             // The result is rounded to whole degrees, for example 37.5 °C gives 99.5 and rounds to
             // 100 (to even).
-            var f = Math.Round(Convert.ToDouble((1.8 * celciusValue) + 32), 0);
-            return f;
+            return Math.Round((1.8 * celciusValue) + 32, 0);
         }
 
         /// <summary>
@@ -137,8 +135,7 @@ namespace TorkelViewer.Report
         public static double ConvertFahrenheitToCelsius(double fahrenheitValue)
         {
             // For example, 100 °F gives 37.78, which rounds to 38.
-            var f = Math.Round(Convert.ToDouble(5.0 / 9.0 * (fahrenheitValue - 32)), 0);
-            return f;
+            return Math.Round(5.0 / 9.0 * (fahrenheitValue - 32), 0);
         }
 
         /// <summary>
