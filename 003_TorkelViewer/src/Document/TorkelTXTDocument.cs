@@ -289,17 +289,17 @@ namespace TorkelViewer.Document
             else if (key == "NOM_METHOD_VAL")
                 nominalValue = value;
             else if (key == "Start_Date")
-                startDate = DateTime.TryParse(value, out DateTime result) ? result : DateTime.MinValue;
+                startDate = DateTime.TryParse(value, out DateTime date) ? date : DateTime.MinValue;
             else if (key == "Start_Time")
-                startTimeOffset = TimeSpan.TryParse(value, out TimeSpan result2) ? result2 : TimeSpan.FromSeconds(0);
+                startTimeOffset = TimeSpan.TryParse(value, out TimeSpan span) ? span : TimeSpan.FromSeconds(0);
             else if (key == "End_Date")
-                endDate = DateTime.TryParse(value, out DateTime result3) ? result3 : DateTime.MinValue;
+                endDate = DateTime.TryParse(value, out DateTime date) ? date : DateTime.MinValue;
             else if (key == "End_Time")
-                endTimeOffset = TimeSpan.TryParse(value, out TimeSpan result4) ? result4 : TimeSpan.FromSeconds(0);
+                endTimeOffset = TimeSpan.TryParse(value, out TimeSpan span) ? span : TimeSpan.FromSeconds(0);
             else if (key == "Duration")
-                dischargeTime = TimeSpan.TryParse(value, out TimeSpan result5) ? result5 : TimeSpan.FromSeconds(0);
+                dischargeTime = TimeSpan.TryParse(value, out TimeSpan span) ? span : TimeSpan.FromSeconds(0);
             else if (key == "Nominal_Time")
-                nominalDuration = TimeSpan.TryParse(value, out TimeSpan result6) ? result6 : TimeSpan.FromSeconds(0);
+                nominalDuration = TimeSpan.TryParse(value, out TimeSpan span) ? span : TimeSpan.FromSeconds(0);
             else if (key == "END_VOLTAGE")
                 endVoltage = value;
             else if (key == "END_CAPACITY")

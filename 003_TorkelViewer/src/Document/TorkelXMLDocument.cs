@@ -939,8 +939,7 @@ namespace TorkelViewer.Document
          index = 0;
          foreach( var item in tSetValues )
          {
-            var item2 = item;
-            tSetValuesArray[index++] = item2;
+            tSetValuesArray[index++] = item;
          }
          settings.T_Duration = tDurationsArray;
          settings.T_Set_Value = tSetValuesArray;
@@ -1011,18 +1010,17 @@ namespace TorkelViewer.Document
                // The array is sized from the Sample descendants and only Sample elements are
                // written into it, so other child elements do not leave empty slots.
                GuiXmlDocument.Sample[] samples = new GuiXmlDocument.Sample[i.Descendants( "Sample" ).Count()];
-               var index2 = 0;
-               foreach( XElement j in i.Descendants() )
+               var sampleIndex = 0;
+               foreach( XElement sample in i.Descendants() )
                {
-                  XElement sample = j;
-                  GuiXmlDocument.Sample sample2 = new GuiXmlDocument.Sample();
+                  GuiXmlDocument.Sample savedSample = new GuiXmlDocument.Sample();
                   if( sample.Name == "Sample" )
                   {
-                     sample2.Value = XmlConvert.ToDouble( sample.Value );
+                     savedSample.Value = XmlConvert.ToDouble( sample.Value );
                      // Sample times are written as whole numbers. A time with a fraction, such as
                      // "1.5", makes XmlConvert throw and the save fails.
-                     sample2.Time = XmlConvert.ToInt32( sample.Attribute( "Time" ).Value );
-                     samples[index2++] = sample2;
+                     savedSample.Time = XmlConvert.ToInt32( sample.Attribute( "Time" ).Value );
+                     samples[sampleIndex++] = savedSample;
                   }
                }
                timeSeries.Sample = samples;
@@ -1095,20 +1093,17 @@ namespace TorkelViewer.Document
          index = 0;
          foreach (var item in endCellVoltages)
          {
-            var item2 = item;
-            endCellVoltageArray[index++] = item2;
+            endCellVoltageArray[index++] = item;
          }
          index = 0;
          foreach( var item in openCellVoltages )
          {
-            var item2 = item;
-            openCellVoltageArray[index++] = item2;
+            openCellVoltageArray[index++] = item;
          }
          index = 0;
          foreach (var item in floatCellVoltages)
          {
-            var item2 = item;
-            floatCellVoltageArray[index++] = item2;
+            floatCellVoltageArray[index++] = item;
          }
          index = 0;
          foreach( var item in events )
