@@ -87,12 +87,12 @@ namespace TorkelViewer
             // passes for them.
             while (myEnumerator.MoveNext())
             {
-                int y = (int)myEnumerator.Current;
+                int index = (int)myEnumerator.Current;
 
-                bool isChecked = this.checkedListBox1.GetItemChecked(y);
+                bool isChecked = this.checkedListBox1.GetItemChecked(index);
                 if(isChecked)
                 {
-                    DirectoryInfo directoryInfo = new DirectoryInfo(this.listDir[y]);
+                    DirectoryInfo directoryInfo = new DirectoryInfo(this.listDir[index]);
                     if(directoryInfo.Exists)
                     {
                         // Each "?" matches exactly one character, so only DVA files with a
@@ -205,8 +205,7 @@ namespace TorkelViewer
                         // The constructor takes (pass, cell, ...), so the file number is stored as
                         // Pass and the running record count as Cell.
                         Bite5Measure measure = new Bite5Measure(dvaFileNr, pass, impe, measuredAt);
-                        List<Bite5Measure> bite5Measurements = this.document.Bite5IRVoltages;
-                        bite5Measurements.Add(measure);
+                        this.document.Bite5IRVoltages.Add(measure);
                     }
                     pass++;
                 }
@@ -230,8 +229,7 @@ namespace TorkelViewer
             // Consumes all 8 bytes to keep the stream aligned but only the first 4 are used, as a
             // little-endian single.
             byte[] bytes = binReader.ReadBytes(8);
-            double value = BitConverter.ToSingle(bytes, 0);
-            return value;
+            return BitConverter.ToSingle(bytes, 0);
         }
 
         protected override void Dispose(bool disposing)
