@@ -25,7 +25,7 @@ namespace TorkelViewer
 		[System.Diagnostics.DebuggerStepThrough]
 		private void InitializeComponentPart9()
 		{
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(TorkelViewer));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(TorkelViewer));
 			this.AdvancedImax.CustomButton.Theme = MetroFramework.MetroThemeStyle.Light;
 			this.AdvancedImax.CustomButton.UseSelectable = true;
 			this.AdvancedImax.CustomButton.Visible = false;
@@ -468,7 +468,7 @@ namespace TorkelViewer
 			this.advCalcDescription.Name = "advCalcDescription";
 			this.advCalcDescription.Size = new Size(810, 140);
 			this.advCalcDescription.TabIndex = 34;
-			this.advCalcDescription.Text = componentResourceManager.GetString("advCalcDescription.Text");
+			this.advCalcDescription.Text = resources.GetString("advCalcDescription.Text");
 			this.metroPanel2.AutoSize = true;
 			this.metroPanel2.Controls.Add(this.advChartDescriptionLabel);
 			this.metroPanel2.HorizontalScrollbarBarColor = true;
@@ -488,7 +488,7 @@ namespace TorkelViewer
 			this.advChartDescriptionLabel.Name = "advChartDescriptionLabel";
 			this.advChartDescriptionLabel.Size = new Size(731, 60);
 			this.advChartDescriptionLabel.TabIndex = 1;
-			this.advChartDescriptionLabel.Text = componentResourceManager.GetString("advChartDescriptionLabel.Text");
+			this.advChartDescriptionLabel.Text = resources.GetString("advChartDescriptionLabel.Text");
 			this.settingsTab.AutoScroll = true;
 			this.settingsTab.Controls.Add(this.settingsTabControl);
 			this.settingsTab.HorizontalScrollbar = true;
