@@ -6,7 +6,7 @@ namespace TorkelViewer
 {
     public partial class TorkelViewer
     {
-        private void InitializeComponentPart4()
+        private void InitializePreviewAndStandardCalcTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TorkelViewer));
             this.plotReadingsLabel.AutoSize = true;

@@ -14,7 +14,7 @@ namespace TorkelViewer
 
     public partial class TorkelViewer : MetroForm
     {
-        private void InitializeComponentPart7()
+        private void InitializeOwnedTorkelAndResultPanels()
         {
             metroLabel57.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             metroLabel57.Name = "metroLabel57";

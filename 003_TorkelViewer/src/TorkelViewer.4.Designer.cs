@@ -5,7 +5,7 @@ namespace TorkelViewer
     /// </summary>
     public partial class TorkelViewer : MetroFramework.Forms.MetroForm
     {
-        private void InitializeComponentPart8()
+        private void InitializeAdvancedTorkelPanelAndChart()
         {
             System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
             System.Windows.Forms.DataVisualization.Charting.Legend legend1 = new System.Windows.Forms.DataVisualization.Charting.Legend();

@@ -23,7 +23,7 @@ namespace TorkelViewer
 	public partial class TorkelViewer : MetroForm
 	{
 		[System.Diagnostics.DebuggerStepThrough]
-		private void InitializeComponentPart9()
+		private void InitializeOwnedTxlPanelAndSettingsTab()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(TorkelViewer));
 			this.AdvancedImax.CustomButton.Theme = MetroFramework.MetroThemeStyle.Light;

@@ -35,7 +35,7 @@ namespace TorkelViewer
         /// <summary>
         /// Second part of the form layout: timestamp boxes, battery voltage monitor, battery readings, events and company details.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeReportPanels()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -21,7 +21,7 @@ namespace TorkelViewer
         /// Total voltage box is read-only; CalculateTotalVoltage runs whenever cell count or cell
         /// voltage text changes.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeGeneralPanelAndPlotTab()
         {
             generalPanel.Controls.Add(testedByTextBox);
             generalPanel.Controls.Add(testedByLabel);

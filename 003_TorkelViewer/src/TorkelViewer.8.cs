@@ -3,7 +3,7 @@ namespace TorkelViewer {
         /// <summary>
         /// Text boxes line up under the Pos 1–3 labels by X (152, 207, 259), so move them together.
         /// </summary>
-        private void InitializeComponentPart5() {
+        private void InitializeStandardTxlPanel() {
             metroTextBox6.CustomButton.Image = null;
             metroTextBox6.CustomButton.Location = new System.Drawing.Point(17, 1);
             metroTextBox6.CustomButton.Margin = new System.Windows.Forms.Padding(4, 2, 4, 2);

@@ -24,7 +24,7 @@ namespace TorkelViewer {
         /// Runs last: it resumes layout and ends initialisation for every panel, so all controls it
         /// touches must already exist.
         /// </summary>
-        private void InitializeComponentPart10() {
+        private void InitializeAboutTabsAndForm() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TorkelViewer));
             // 
             // typeOfLicenseLabel

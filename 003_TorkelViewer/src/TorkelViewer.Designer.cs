@@ -865,15 +865,15 @@ namespace TorkelViewer
             this.txtBoxP7.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.txtBoxP7.SelectedText = "";
             this.txtBoxP7.SelectionLength = 0;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
-            this.InitializeComponentPart8();
-            this.InitializeComponentPart9();
-            this.InitializeComponentPart10();
+            this.InitializeReportPanels();
+            this.InitializeGeneralPanelAndPlotTab();
+            this.InitializePreviewAndStandardCalcTabs();
+            this.InitializeStandardTxlPanel();
+            this.InitializeAdvancedTxlPanel();
+            this.InitializeOwnedTorkelAndResultPanels();
+            this.InitializeAdvancedTorkelPanelAndChart();
+            this.InitializeOwnedTxlPanelAndSettingsTab();
+            this.InitializeAboutTabsAndForm();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace TorkelViewer
         /// <summary>
         /// Lays out TXL setting boxes; Advanced Pos 1-3 columns sit at x 155, 211, 261.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeAdvancedTxlPanel()
         {
             metroTextBox27.Location = new Point(207, 250);
             metroTextBox27.Margin = new Padding(4, 2, 4, 2);
