@@ -34,9 +34,9 @@ namespace TorkelViewer
     {
         private void TorkelViewer_Load(object sender, EventArgs e)
         {
-            string default_lang_dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer");
+            string user_data_dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Torkel Viewer");
             string app_lang_dir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), LANG_FOLDER);
-            string local_lang_dir = Path.Combine(default_lang_dir, LANG_FOLDER);
+            string local_lang_dir = Path.Combine(user_data_dir, LANG_FOLDER);
 
             // CreateDirectory also creates the parent "Torkel Viewer" folder, which Settings.Load
             // below reads from, so both exist before either is used.
@@ -62,7 +62,7 @@ namespace TorkelViewer
 
             // Settings live in the per-user application data folder, next to the local language
             // folder rather than inside it.
-            this.settings = Settings.Load(default_lang_dir);
+            this.settings = Settings.Load(user_data_dir);
             this.selectedLogo = global::TorkelViewer.Properties.Resources.blank_logo;
             // The blank logo is assigned first so that a missing or unreadable logo file leaves
             // the fallback in place; any load error is ignored.
@@ -221,7 +221,6 @@ namespace TorkelViewer
 
         private void exportLanguageFileButton_Click(object sender, EventArgs e)
         {
-            LanguageFile lang = this.languageManager.Language;
             // The export goes to a file-dump path and opens with the default XML handler. The dump
             // is cleared at start and close, so the file is temporary.
             string filepath = this.fileDump.GetFileName("xml");
@@ -642,8 +641,6 @@ namespace TorkelViewer
         {
             try
             {
-                PlotBuilderTags tags = new PlotBuilderTags();
-
                 SavePlot(this.savePngFileDialog.FileName, 800, 1200, this.currentPlotView.Model);
 
                 MetroMessageBox.Show(this, this.languageManager.GetString(LanguageId.save_ok),
