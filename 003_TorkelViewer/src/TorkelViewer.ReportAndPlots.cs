@@ -448,7 +448,7 @@ namespace TorkelViewer
             // An empty or whitespace box becomes -1, which marks an unset percentage point.
             // Non-numeric text makes Convert.ToInt32 throw a FormatException, which leaves
             // CreatePdf without producing a report.
-            List<Tuple<string, int>> tuples = new List<Tuple<string, int>>()
+            List<Tuple<string, int>> percentagePoints = new List<Tuple<string, int>>()
             {
                 Tuple.Create("P1", txtBoxP1.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP1.Text)),
                   Tuple.Create("P2", txtBoxP2.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP2.Text)),
@@ -491,7 +491,7 @@ namespace TorkelViewer
                 ShowChargeBVMVoltageBars = showChargeBvmVoltageBarsCheckBox.Checked,
 
                 showUserDefinedTimeStamps = showUserDefinedTSCheckBox.Checked,
-                UserDefinedPercentagePoints = tuples
+                UserDefinedPercentagePoints = percentagePoints
             };
             var companyDetails = showReportHeaderCheckBox.Checked ? new CompanyDetails {Logo = selectedLogo} : null;
             return Task.Run(() => report.CreateReport(extras, companyDetails, path));
@@ -679,7 +679,7 @@ namespace TorkelViewer
 
                     List<TorkelEvent> events = eventsGrid.DataSource as List<TorkelEvent>;
 
-                    List<Tuple<string, int>> tuples = new List<Tuple<string, int>>()
+                    List<Tuple<string, int>> percentagePoints = new List<Tuple<string, int>>()
                     {
                         Tuple.Create("P1", txtBoxP1.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP1.Text)),
                           Tuple.Create("P2", txtBoxP2.Text.Trim() == String.Empty ? -1 : Convert.ToInt32(txtBoxP2.Text)),
@@ -725,7 +725,7 @@ namespace TorkelViewer
                         ShowChargeBVMVoltageBars = showChargeBvmVoltageBarsCheckBox.Checked,
 
                         showUserDefinedTimeStamps = showUserDefinedTSCheckBox.Checked,
-                        UserDefinedPercentagePoints = tuples
+                        UserDefinedPercentagePoints = percentagePoints
                     };
                     var companyDetails = showReportHeaderCheckBox.Checked ? new CompanyDetails {Logo = selectedLogo} : null;
                     await Task.Run(() => report.CreateReport(extras, companyDetails, TemporaryFile));
