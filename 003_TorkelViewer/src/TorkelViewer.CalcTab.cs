@@ -46,15 +46,15 @@ namespace TorkelViewer {
                     StandardUstart.Focus();
                 } else {
                     Battery Bat = new Battery(StartVoltage, EndVoltage);
-                    Test T = new Test(Bat, OwnedSet);
+                    Test test = new Test(Bat, OwnedSet);
                     List<TorkelSet> CheapestSet = new List<TorkelSet>();
 
                     // The first entry of the search result is treated as the cheapest set. An
                     // empty result throws on [0], and that error is reported through the catch
                     // below.
                     try {
-                        T.setItest(Icurrent);
-                        CheapestSet = T.findCheapestSet(assortment);
+                        test.setItest(Icurrent);
+                        CheapestSet = test.findCheapestSet(assortment);
 
                         setUsedStandard(CheapestSet[0]);
                     } catch (Exception error) {
@@ -133,57 +133,57 @@ namespace TorkelViewer {
                     MessageBoxIcon.Asterisk);
             } else {
                 Battery Bat = new Battery(StartVoltage, EndVoltage);
-                Test T = new Test(Bat, OwnedSet);
+                Test test = new Test(Bat, OwnedSet);
                 List<TorkelSet> CheapestSet = new List<TorkelSet>();
 
                 try {
-                    double tbxI1 = 0, tbxI2 = 0;
+                    double Imin = 0, Imax = 0;
                     if (ITestCheck.Checked) {
-                        tbxI1 = double.TryParse(AdvancedImin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out tbxI1) ? tbxI1 : 0;
-                        tbxI2 = double.TryParse(AdvancedImax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out tbxI2) ? tbxI2 : 0;
+                        Imin = double.TryParse(AdvancedImin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Imin) ? Imin : 0;
+                        Imax = double.TryParse(AdvancedImax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Imax) ? Imax : 0;
                         // A lower limit of zero is allowed. The upper limit may equal the lower
                         // one but not be below it.
-                        if (tbxI1 < 0 || tbxI2 < tbxI1) {
+                        if (Imin < 0 || Imax < Imin) {
                             MetroMessageBox.Show(this, languageManager.GetString(LanguageId.mesCalcCurSet), languageManager.GetString(LanguageId.labCalcCurSet), MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
                             AdvancedImin.SelectAll();
                             AdvancedImin.Focus();
-                            // Returning here skips the search. Limits already set on T are
-                            // dropped, because T is local.
+                            // Returning here skips the search. Limits already set on test are
+                            // dropped, because test is local.
                             return;
                         }
-                        T.setItest(tbxI1, tbxI2);
+                        test.setItest(Imin, Imax);
                     }
                     if (PTestCheck.Checked) {
-                        double tbxP1 = 0, tbxP2 = 0;
-                        tbxP1 = double.TryParse(AdvancedPmin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out tbxP1) ? tbxP1 : 0;
-                        tbxP2 = double.TryParse(AdvancedPmax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out tbxP2) ? tbxP2 : 0;
-                        if (tbxP1 < 0 || tbxP2 < tbxP1) {
+                        double Pmin = 0, Pmax = 0;
+                        Pmin = double.TryParse(AdvancedPmin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Pmin) ? Pmin : 0;
+                        Pmax = double.TryParse(AdvancedPmax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Pmax) ? Pmax : 0;
+                        if (Pmin < 0 || Pmax < Pmin) {
                             MetroMessageBox.Show(this, languageManager.GetString(LanguageId.mesCalcPowSet), languageManager.GetString(LanguageId.labCalcPowSet), MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
                             AdvancedPmin.SelectAll();
                             AdvancedPmin.Focus();
                             return;
                         }
-                        T.setPtest(tbxP1, tbxP2);
+                        test.setPtest(Pmin, Pmax);
                     }
                     if (RTestCheck.Checked) {
-                        double tbxR1 = 0, tbxR2 = 0;
-                        tbxR1 = double.TryParse(AdvancedRmin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out tbxR1) ? tbxR1 : 0;
-                        tbxR2 = double.TryParse(AdvancedRmax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out tbxR2) ? tbxR2 : 0;
-                        if (tbxR1 < 0 || tbxR2 < tbxR1) {
+                        double Rmin = 0, Rmax = 0;
+                        Rmin = double.TryParse(AdvancedRmin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Rmin) ? Rmin : 0;
+                        Rmax = double.TryParse(AdvancedRmax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Rmax) ? Rmax : 0;
+                        if (Rmin < 0 || Rmax < Rmin) {
                             MetroMessageBox.Show(this, languageManager.GetString(LanguageId.mesCalcResSet), languageManager.GetString(LanguageId.labCalcResSet), MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
                             AdvancedRmin.SelectAll();
                             AdvancedRmin.Focus();
                             return;
                         }
-                        T.setRtest(tbxR1, tbxR2);
+                        test.setRtest(Rmin, Rmax);
                     }
 
                     // The search uses every limit set above, so it has to run after all three
                     // checks.
-                    CheapestSet = T.findCheapestSet(assortment);
+                    CheapestSet = test.findCheapestSet(assortment);
                     setUsedAdvanced(CheapestSet[0]);
                     setAdvancedResults(CheapestSet[0], Bat.Ustart, Bat.Uend);
                     plot(CheapestSet[0], StartVoltage, EndVoltage);
@@ -308,32 +308,32 @@ namespace TorkelViewer {
 
             for (int i = 0; i < assortment.Torkels.Count; i++) {
                 if (assortment.Torkels[i].isTorkel()) {
-                    int ant = 0;
+                    int count = 0;
                     for (int j = 0; j < Torkels.Count; j++) {
                         if (Torkels[j].modelNr == assortment.Torkels[i].modelNr)
-                            ant++;
+                            count++;
                     }
-                    standardTorkelBox[itBox].Text = ant.ToString();
+                    standardTorkelBox[itBox].Text = count.ToString();
                     itBox++;
                 } else {
                     // Each TXL model owns three consecutive boxes, one each for setting 0, 1 and
                     // 2. A setting outside 0 to 2 is not counted in any box.
-                    int ant1 = 0;
-                    int ant2 = 0;
-                    int ant3 = 0;
+                    int setting0Count = 0;
+                    int setting1Count = 0;
+                    int setting2Count = 0;
                     for (int j = 0; j < Txls.Count; j++) {
                         if (Txls[j].modelNr == assortment.Torkels[i].modelNr) {
                             if (Txls[j].setting == 0)
-                                ant1++;
+                                setting0Count++;
                             if (Txls[j].setting == 1)
-                                ant2++;
+                                setting1Count++;
                             if (Txls[j].setting == 2)
-                                ant3++;
+                                setting2Count++;
                         }
                     }
-                    standardTxlBox[itTxl].Text = ant1.ToString();
-                    standardTxlBox[itTxl + 1].Text = ant2.ToString();
-                    standardTxlBox[itTxl + 2].Text = ant3.ToString();
+                    standardTxlBox[itTxl].Text = setting0Count.ToString();
+                    standardTxlBox[itTxl + 1].Text = setting1Count.ToString();
+                    standardTxlBox[itTxl + 2].Text = setting2Count.ToString();
                     // itTxl moves in steps of three while itBox moves in steps of one. The two box
                     // lists must be sized to match the number of each kind in the assortment.
                     itTxl = itTxl + 3;
@@ -362,30 +362,30 @@ namespace TorkelViewer {
 
             for (int i = 0; i < assortment.Torkels.Count; i++) {
                 if (assortment.Torkels[i].isTorkel()) {
-                    int ant = 0;
+                    int count = 0;
                     for (int j = 0; j < Torkels.Count; j++) {
                         if (Torkels[j].modelNr == assortment.Torkels[i].modelNr)
-                            ant++;
+                            count++;
                     }
-                    advancedTorkelBox[itBox].Text = ant.ToString();
+                    advancedTorkelBox[itBox].Text = count.ToString();
                     itBox++;
                 } else {
-                    int ant1 = 0;
-                    int ant2 = 0;
-                    int ant3 = 0;
+                    int setting0Count = 0;
+                    int setting1Count = 0;
+                    int setting2Count = 0;
                     for (int j = 0; j < Txls.Count; j++) {
                         if (Txls[j].modelNr == assortment.Torkels[i].modelNr) {
                             if (Txls[j].setting == 0)
-                                ant1++;
+                                setting0Count++;
                             if (Txls[j].setting == 1)
-                                ant2++;
+                                setting1Count++;
                             if (Txls[j].setting == 2)
-                                ant3++;
+                                setting2Count++;
                         }
                     }
-                    advancedTxlBox[itTxl].Text = ant1.ToString();
-                    advancedTxlBox[itTxl + 1].Text = ant2.ToString();
-                    advancedTxlBox[itTxl + 2].Text = ant3.ToString();
+                    advancedTxlBox[itTxl].Text = setting0Count.ToString();
+                    advancedTxlBox[itTxl + 1].Text = setting1Count.ToString();
+                    advancedTxlBox[itTxl + 2].Text = setting2Count.ToString();
                     itTxl = itTxl + 3;
                 }
             }
@@ -439,11 +439,11 @@ namespace TorkelViewer {
             // minimum current, rounded to 3 decimals. For example, 10 V / 35 A = 0.2857 and 12 V /
             // 40.7 A = 0.2948, so Rmin is 0.295. Unlike current and power, these values are never
             // reset to zero.
-            double R1 = Math.Round(Math.Max(EndU / tSet.getImaxAtU(EndU), StartU / tSet.getImaxAtU(StartU)), 3);
-            double R2 = Math.Round(Math.Min(EndU / tSet.getIminAtU(EndU), StartU / tSet.getIminAtU(StartU)), 3);
+            double MinResistance = Math.Round(Math.Max(EndU / tSet.getImaxAtU(EndU), StartU / tSet.getImaxAtU(StartU)), 3);
+            double MaxResistance = Math.Round(Math.Min(EndU / tSet.getIminAtU(EndU), StartU / tSet.getIminAtU(StartU)), 3);
 
-            posRmin.Text = R1.ToString();
-            posRmax.Text = R2.ToString();
+            posRmin.Text = MinResistance.ToString();
+            posRmax.Text = MaxResistance.ToString();
         }
 
         /// <summary>
@@ -480,27 +480,27 @@ namespace TorkelViewer {
             // steps through the TXL models by one.
             i = 0;
             int j = 0;
-            int cntr1, cntr2, cntr3;
+            int setting0Count, setting1Count, setting2Count;
             while (i < standardTxlBox.Count) {
-                cntr1 = int.TryParse(standardTxlBox[i].Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out cntr1) ? cntr1 : 0;
-                cntr2 = int.TryParse(standardTxlBox[i + 1].Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out cntr2) ? cntr2 : 0;
-                cntr3 = int.TryParse(standardTxlBox[i + 2].Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out cntr3) ? cntr3 : 0;
+                setting0Count = int.TryParse(standardTxlBox[i].Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out setting0Count) ? setting0Count : 0;
+                setting1Count = int.TryParse(standardTxlBox[i + 1].Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out setting1Count) ? setting1Count : 0;
+                setting2Count = int.TryParse(standardTxlBox[i + 2].Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out setting2Count) ? setting2Count : 0;
 
                 // Each count is added with the setting that matches its box, in the order 0, 1, 2.
                 tempNr = 0;
-                while (tempNr < cntr1) {
+                while (tempNr < setting0Count) {
                     Txls[j].setting = 0;
                     tSet.addTorkel(Txls[j]);
                     tempNr++;
                 }
                 tempNr = 0;
-                while (tempNr < cntr2) {
+                while (tempNr < setting1Count) {
                     Txls[j].setting = 1;
                     tSet.addTorkel(Txls[j]);
                     tempNr++;
                 }
                 tempNr = 0;
-                while (tempNr < cntr3) {
+                while (tempNr < setting2Count) {
                     Txls[j].setting = 2;
                     tSet.addTorkel(Txls[j]);
                     tempNr++;
