@@ -20,7 +20,7 @@ namespace TorkelViewer {
         private void StandardCalcConfig_Click(object sender, EventArgs e) {
             TorkelSet OwnedSet = new TorkelSet();
 
-            double Icurrent = 0;
+            double Icurrent;
             // Both '.' and ',' are mapped to the current culture's decimal separator, so either
             // one is accepted. Text that does not parse becomes 0, which passes the negative check
             // and is sent on as a zero current.
@@ -32,9 +32,9 @@ namespace TorkelViewer {
                 StandardCurrent.Focus();
             } else {
 
-                double StartVoltage = 0;
+                double StartVoltage;
                 StartVoltage = double.TryParse(StandardUstart.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out StartVoltage) ? StartVoltage : 0;
-                double EndVoltage = 0;
+                double EndVoltage;
                 EndVoltage = double.TryParse(StandardUend.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out EndVoltage) ? EndVoltage : 0;
 
                 // Both voltages must be positive, and the start voltage must not be below the end
@@ -47,7 +47,7 @@ namespace TorkelViewer {
                 } else {
                     Battery Bat = new Battery(StartVoltage, EndVoltage);
                     Test test = new Test(Bat, OwnedSet);
-                    List<TorkelSet> CheapestSet = new List<TorkelSet>();
+                    List<TorkelSet> CheapestSet;
 
                     // The first entry of the search result is treated as the cheapest set. An
                     // empty result throws on [0], and that error is reported through the catch
@@ -67,9 +67,9 @@ namespace TorkelViewer {
         private void StandardCalcCurrent_Click(object sender, EventArgs e) {
             TorkelSet OwnedSet = readUsedStandard();
 
-            double StartVoltage = 0;
+            double StartVoltage;
             StartVoltage = double.TryParse(StandardUstart.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out StartVoltage) ? StartVoltage : 0;
-            double EndVoltage = 0;
+            double EndVoltage;
             EndVoltage = double.TryParse(StandardUend.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out EndVoltage) ? EndVoltage : 0;
 
             if (StartVoltage <= 0 || EndVoltage <= 0 || StartVoltage < EndVoltage) {
@@ -118,9 +118,9 @@ namespace TorkelViewer {
         private void FindCeapestConfig_Click(object sender, EventArgs e) {
             TorkelSet OwnedSet = createOwned();
 
-            double StartVoltage = 0;
+            double StartVoltage;
             StartVoltage = double.TryParse(AdvancedUstart.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out StartVoltage) ? StartVoltage : 0;
-            double EndVoltage = 0;
+            double EndVoltage;
             EndVoltage = double.TryParse(AdvancedUend.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out EndVoltage) ? EndVoltage : 0;
 
             if (StartVoltage <= 0 || EndVoltage <= 0 || StartVoltage < EndVoltage) {
@@ -134,10 +134,10 @@ namespace TorkelViewer {
             } else {
                 Battery Bat = new Battery(StartVoltage, EndVoltage);
                 Test test = new Test(Bat, OwnedSet);
-                List<TorkelSet> CheapestSet = new List<TorkelSet>();
+                List<TorkelSet> CheapestSet;
 
                 try {
-                    double Imin = 0, Imax = 0;
+                    double Imin, Imax;
                     if (ITestCheck.Checked) {
                         Imin = double.TryParse(AdvancedImin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Imin) ? Imin : 0;
                         Imax = double.TryParse(AdvancedImax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Imax) ? Imax : 0;
@@ -155,7 +155,7 @@ namespace TorkelViewer {
                         test.setItest(Imin, Imax);
                     }
                     if (PTestCheck.Checked) {
-                        double Pmin = 0, Pmax = 0;
+                        double Pmin, Pmax;
                         Pmin = double.TryParse(AdvancedPmin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Pmin) ? Pmin : 0;
                         Pmax = double.TryParse(AdvancedPmax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Pmax) ? Pmax : 0;
                         if (Pmin < 0 || Pmax < Pmin) {
@@ -168,7 +168,7 @@ namespace TorkelViewer {
                         test.setPtest(Pmin, Pmax);
                     }
                     if (RTestCheck.Checked) {
-                        double Rmin = 0, Rmax = 0;
+                        double Rmin, Rmax;
                         Rmin = double.TryParse(AdvancedRmin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Rmin) ? Rmin : 0;
                         Rmax = double.TryParse(AdvancedRmax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Rmax) ? Rmax : 0;
                         if (Rmin < 0 || Rmax < Rmin) {
@@ -197,9 +197,9 @@ namespace TorkelViewer {
         private void CalcLoadArea_Click(object sender, EventArgs e) {
             TorkelSet OwnedSet = readUsedAdvanced();
 
-            double StartVoltage = 0;
+            double StartVoltage;
             StartVoltage = double.TryParse(AdvancedUstart.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out StartVoltage) ? StartVoltage : 0;
-            double EndVoltage = 0;
+            double EndVoltage;
             EndVoltage = double.TryParse(AdvancedUend.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out EndVoltage) ? EndVoltage : 0;
             if (StartVoltage <= 0 || EndVoltage <= 0 || StartVoltage < EndVoltage) {
                 MetroMessageBox.Show(this, languageManager.GetString(LanguageId.mesCalcVoltSet), languageManager.GetString(LanguageId.labCalcVoltSet), MessageBoxButtons.OK,
